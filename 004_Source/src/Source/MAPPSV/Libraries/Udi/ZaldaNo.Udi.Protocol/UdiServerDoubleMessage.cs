@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Text;
+using ZaldaNo.Udi;
+
+namespace ZaldaNo.Udi.Protocol
+{
+  /// <summary>
+  /// UDI データ区切りクラス（方向：サーバ　-> クライアント）.
+  /// </summary>
+  public class UdiServerDoubleMessage : IUdiMessage
+  {
+    /// <summary>
+    /// パラメータ ID.
+    /// </summary>
+    private int m_parameterId;
+
+    /// <summary>
+    /// ジョブ ID.
+    /// </summary>
+    private int m_jobId;
+
+    /// <summary>
+    /// エラーコード.
+    /// </summary>
+    private int m_errorCode;
+
+    /// <summary>
+    /// インデックス.
+    /// </summary>
+    private List<int> m_indexes = new List<int>();
+
+    /// <summary>
+    /// データ.
+    /// </summary>
+    private List<double> m_data = new List<double>();
+
+    /// <summary>
+    /// コンストラクタ（0 番目と 1 番目の [int] を返す場合）.
+    /// </summary>
+    /// <param name="parameterId">パラメータ ID.</param>
+    /// <param name="indexes">インデックス.</param>
+    /// <param name="data">データ（のリスト）.</param>
+    /// <param name="jobId">ジョブ ID.</param>
+    /// <param name="errorCode">エラーコード（0を正常終了とする）.</param>
+    public UdiServerDoubleMessage(int parameterId, IList<int> indexes, IList<double> data, int jobId, int errorCode)
+    {
+      if (indexes == null)
+      {
+        throw new ArgumentNullException("indexes", @"indexes != null");
+      }
+
+      if (indexes.Count != UdiDefinitions.NumberOfIndex)
+      {
+        throw new ArgumentOutOfRangeException("indexes", @"indexes.Count == UdiDefinitions.NumberOfIndex");
+      }
+
+      m_parameterId = parameterId;
+
+      m_indexes.AddRange(indexes);
+
+      if (data != null)
+      {
+        m_data.AddRange(data);
+      }
+
+      m_jobId = jobId;
+      m_errorCode = errorCode;
+    }
+
+    /// <summary>
+    /// 送信用データを作成する.
+    /// </summary>
+    /// <returns>送信用データ.</returns>
+    public ReadOnlyCollection<byte> CreateSendBuffer()
+    {
+      List<byte> sendBuffer = new List<byte>();
+
+      // パラメータ ID.
+      sendBuffer.AddRange(BitConverter.GetBytes(m_parameterId));
+
+      // インデックス.
+      List<byte> indexesBuffer = new List<byte>();
+      foreach (int index in m_indexes)
+      {
+        indexesBuffer.AddRange(BitConverter.GetBytes(index));
+      }
+
+      sendBuffer.AddRange(indexesBuffer);
+
+      // データ.
+      List<byte> dataBuffer = new List<byte>();
+      foreach (double num in m_data)
+      {
+        dataBuffer.AddRange(BitConverter.GetBytes(num));
+      }
+
+      sendBuffer.AddRange(dataBuffer);
+
+      // ジョブ ID.
+      sendBuffer.AddRange(BitConverter.GetBytes(m_jobId));
+
+      // エラーコード.
+      sendBuffer.AddRange(BitConverter.GetBytes(m_errorCode));
+
+      // チェックサム.
+      int checksum = 0;
+      int nChksumData = 0;
+      foreach (byte data in sendBuffer)
+      {
+        sbyte temp = (sbyte)data;
+        checksum += temp;
+        nChksumData++;
+      }
+
+      // 「メッセージ長」「チェックサム」の 2 つのバッファーサイズをメッセージ長に足す必要がある.
+      nChksumData += 4;
+      nChksumData += 4;
+
+      byte[] nChksumByte = BitConverter.GetBytes(nChksumData);
+      foreach (byte nData in nChksumByte)
+      {
+        sbyte temp = (sbyte)nData;
+        checksum += temp;
+      }
+
+      sendBuffer.InsertRange(0, nChksumByte);
+      sendBuffer.AddRange(BitConverter.GetBytes(checksum));
+
+      return sendBuffer.AsReadOnly();
+    }
+  }
+}

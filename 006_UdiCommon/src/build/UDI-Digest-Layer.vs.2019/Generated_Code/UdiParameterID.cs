@@ -1,0 +1,48 @@
+namespace ZaldaNo.Udi
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// UDI Parameter ID Enumeration
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.TextTemplating", "11.0.0.0")]
+    public static partial class UdiParameterID
+    {
+    private static Dictionary<int, UdiMessageInfo> s_parameterIDToMessageMap;
+    
+    /// <summary>
+    /// Read-only dictionary mapping ParameterID to UdiMessageInfo
+    /// </summary>
+    public static IReadOnlyDictionary<int, UdiMessageInfo> ParameterIDToMessageMap => s_parameterIDToMessageMap;
+    
+    // Constant definitions
+    public const int VERSION = 1;
+    public const int FREE_CONST = 2;
+    public const int FREE_STRING = 3;
+    public const int FREE_DBL = 4;
+    public const int FREE_INT = 5;
+    public const int DIR_READ = 10;
+    public const int RECV_FILE = 11;
+    public const int TRANS_FILE = 12;
+    public const int GET_ALL_TOOLS = 13;
+    public const int GET_TOOL = 14;
+    public const int CREATE_T_LIST = 15;
+    public const int SEND_JOB = 16;
+    public const int ALARMS = 17;
+    public const int UNREG_HOT = 18;
+    public const int GET_TOOL_DATA = 19;
+    public const int GET_EDGE_DATA = 20;
+    public const int GET_MULTI_TOOL = 21;
+    public const int ALIVE = 30;
+    public const int GET_LANG = 31;
+    public const int GET_TOGGLE_LANG = 32;
+    public const int GET_TABLE_HEADERS = 33;
+    public const int GET_SETUP_PATH = 34;
+    public const int UDI_DISCOVERY = 35;
+    public const int VER_DB = 0;
+    public const int VER_MAIN = 3;
+    public const int VER_SUB = 5;
+    public const int VER_FIX = 1;
+        
+    }
+}
