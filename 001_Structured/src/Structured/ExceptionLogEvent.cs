@@ -94,7 +94,7 @@ namespace ZaldaNo.Framework.Logging.Structured
 			if (ex.InnerException != null)
 			{
 				depth++;
-				message.Append(FormattableString.Invariant($"<InnerException depth={depth}>"));
+				message.Append(FormattableString.Invariant($"<InnerException depth='{depth}'>"));
 				DescribeException(ex.InnerException, message, depth);
 				message.Append("</InnerException>");
 			}

@@ -15,6 +15,44 @@ namespace ZaldaNo.Udi
     /// </summary>
     public static IReadOnlyDictionary<int, UdiMessageInfo> ParameterIDToMessageMap => s_parameterIDToMessageMap;
     
+    static UdiParameterID()
+    {
+        s_parameterIDToMessageMap = new Dictionary<int, UdiMessageInfo>();
+        Add(nameof(VERSION), VERSION, null);
+        Add(nameof(FREE_CONST), FREE_CONST, typeof(string));
+        Add(nameof(FREE_STRING), FREE_STRING, typeof(string));
+        Add(nameof(FREE_DBL), FREE_DBL, typeof(double));
+        Add(nameof(FREE_INT), FREE_INT, typeof(int));
+        Add(nameof(DIR_READ), DIR_READ, typeof(string));
+        Add(nameof(RECV_FILE), RECV_FILE, typeof(byte[]));
+        Add(nameof(TRANS_FILE), TRANS_FILE, typeof(byte[]));
+        Add(nameof(GET_ALL_TOOLS), GET_ALL_TOOLS, null);
+        Add(nameof(GET_TOOL), GET_TOOL, null);
+        Add(nameof(CREATE_T_LIST), CREATE_T_LIST, null);
+        Add(nameof(SEND_JOB), SEND_JOB, null);
+        Add(nameof(ALARMS), ALARMS, null);
+        Add(nameof(UNREG_HOT), UNREG_HOT, null);
+        Add(nameof(GET_TOOL_DATA), GET_TOOL_DATA, null);
+        Add(nameof(GET_EDGE_DATA), GET_EDGE_DATA, null);
+        Add(nameof(GET_MULTI_TOOL), GET_MULTI_TOOL, null);
+        Add(nameof(ALIVE), ALIVE, null);
+        Add(nameof(GET_LANG), GET_LANG, null);
+        Add(nameof(GET_TOGGLE_LANG), GET_TOGGLE_LANG, null);
+        Add(nameof(GET_TABLE_HEADERS), GET_TABLE_HEADERS, null);
+        Add(nameof(GET_SETUP_PATH), GET_SETUP_PATH, null);
+        Add(nameof(UDI_DISCOVERY), UDI_DISCOVERY, null);
+    }
+    
+    private static void Add(string name, int id, System.Type valueType)
+    {
+        var index = new UdiIndexInfo[UdiDefinitions.NumberOfIndex];
+        for (int i = 0; i < index.Length; i++)
+        {
+            index[i] = new UdiIndexInfo("Index" + (i + 1), null, null);
+        }
+        s_parameterIDToMessageMap.Add(id, new UdiMessageInfo(name, id, valueType, index));
+    }
+    
     // Constant definitions
     public const int VERSION = 1;
     public const int FREE_CONST = 2;

@@ -9,7 +9,6 @@ using System.CodeDom.Compiler;
 
 namespace ZaldaNo.Udi
 {
-	[GeneratedCodeAttribute("Microsoft.VisualStudio.TextTemplating", "11.0.0.0")]
 
 	public static partial class UdiParameterID
 	{
