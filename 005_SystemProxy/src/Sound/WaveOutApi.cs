@@ -66,10 +66,10 @@ namespace ZaldaNo.Utilities.Sound
         public IntPtr lpData;
         public uint dwBufferLength;
         public uint dwBytesRecorded;
-        public uint dwUser;
+        public IntPtr dwUser;
         public uint dwFlags;
         public uint dwLoops;
         public IntPtr lpNext;
-        public uint reserved;
+        public IntPtr reserved;
     }
 }

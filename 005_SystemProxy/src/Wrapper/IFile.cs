@@ -1,5 +1,5 @@
 using System.IO;
-using ZaldaNo.Win32;
+using Kernel32 = ZaldaNo.Win32.Kernel32;
 
 namespace ZaldaNo.Utilities.Wrapper
 {

@@ -604,7 +604,7 @@ namespace ZaldaNo.Utilities
                         break;
                 }
 
-                if (m_readStack.Count > 0 && newElement.Priority != m_readStack.Peek().Priority)
+                if (m_readStack.Count > 0 && newElement.ParamNum() != 1)
                 {
                     while (m_readStack.Count > 0 && newElement.Priority <= m_readStack.Peek().Priority)
                     {
@@ -685,7 +685,7 @@ namespace ZaldaNo.Utilities
         /// </summary>
         private static bool IsOperatorOrLBracket(string value)
         {
-            return value == "+" || value == "-" || value == "*" || value == "/" || value == "(";
+            return value == "+" || value == "-" || value == "*" || value == "/" || value == "^" || value == "(" || value == "sqrt" || value == "sin" || value == "cos" || value == "tan" || value == "asin" || value == "acos" || value == "atan";
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace ZaldaNo.Utilities.Sound
 
             protected override bool ReleaseHandle()
             {
-                return NativeMethods.mmioClose(handle, 0) != 0;
+                return NativeMethods.mmioClose(handle, 0) == 0;
             }
         }
 
@@ -205,7 +205,7 @@ namespace ZaldaNo.Utilities.Sound
                 handle,
                 ref parent,
                 IntPtr.Zero,
-                MmioFlags.MMIO_FINDRIFF);
+                Mmio.FindRiff);
             if (result != (uint)MMRESULT.MMSYSERR_NOERROR)
             {
                 throw new MMException(result);
@@ -217,7 +217,7 @@ namespace ZaldaNo.Utilities.Sound
                 handle,
                 ref current,
                 ref parent,
-                MmioFlags.MMIO_FINDCHUNK);
+                Mmio.FindChunk);
             if (result != (uint)MMRESULT.MMSYSERR_NOERROR)
             {
                 throw new MMException(result);
@@ -249,7 +249,7 @@ namespace ZaldaNo.Utilities.Sound
                 handle,
                 ref current,
                 ref parent,
-                MmioFlags.MMIO_FINDCHUNK);
+                Mmio.FindChunk);
             if (result != (uint)MMRESULT.MMSYSERR_NOERROR)
             {
                 throw new MMException(result);
@@ -258,7 +258,7 @@ namespace ZaldaNo.Utilities.Sound
             m_dataOffset = NativeMethods.mmioSeek(
                 handle,
                 0,
-                MmioSeek.FROM_CURRENT);
+                Seek.Cur);
 
             if (m_dataOffset < 0)
             {
@@ -288,7 +288,7 @@ namespace ZaldaNo.Utilities.Sound
                 if (NativeMethods.mmioSeek(
                     handle,
                     m_dataOffset,
-                    MmioSeek.FROM_BEGINNING) < 0)
+                    Seek.Set) < 0)
                 {
                     throw new MMException(MMRESULT.MMIOERR_CANNOTSEEK);
                 }

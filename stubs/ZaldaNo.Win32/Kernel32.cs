@@ -1,0 +1,60 @@
+// Stand-in for the maker's ZaldaNo.Win32 library (ZaldaNo.Win32.Kernel32), which can't be had:
+// only the members that 005_SystemProxy calls, done with .NET's own file APIs.
+using System;
+using System.ComponentModel;
+using System.IO;
+
+namespace ZaldaNo.Win32.Kernel32
+{
+    /// <summary>MoveFileEx のフラグ (Windows の値)</summary>
+    [Flags]
+    public enum MOVEFILE : uint
+    {
+        MOVEFILE_REPLACE_EXISTING = 0x1,
+        MOVEFILE_COPY_ALLOWED = 0x2,
+        MOVEFILE_DELAY_UNTIL_REBOOT = 0x4,
+        MOVEFILE_WRITE_THROUGH = 0x8,
+        MOVEFILE_CREATE_HARDLINK = 0x10,
+        MOVEFILE_FAIL_IF_NOT_TRACKABLE = 0x20,
+    }
+
+    public static class Win32File
+    {
+        private const int ERROR_FILE_NOT_FOUND = 2;
+        private const int ERROR_ALREADY_EXISTS = 183;
+
+        /// <summary>ファイルを移動します。既存のファイルは MOVEFILE_REPLACE_EXISTING のときだけ置き換えます。</summary>
+        public static void MoveFileEx(string existingFileName, string newFileName, MOVEFILE flags)
+        {
+            if (!File.Exists(existingFileName))
+            {
+                throw new Win32Exception(ERROR_FILE_NOT_FOUND);
+            }
+            if (File.Exists(newFileName))
+            {
+                if ((flags & MOVEFILE.MOVEFILE_REPLACE_EXISTING) == 0)
+                {
+                    throw new Win32Exception(ERROR_ALREADY_EXISTS);
+                }
+                File.Delete(newFileName);
+            }
+            File.Move(existingFileName, newFileName);
+        }
+
+        /// <summary>パスのドライブの空き容量と全容量を取得します。</summary>
+        public static void GetDiskFreeSpaceEx(string path, out ulong freeBytesAvailable, out ulong totalNumberOfBytes, out ulong totalNumberOfFreeBytes)
+        {
+            try
+            {
+                var drive = new DriveInfo(Path.GetPathRoot(Path.GetFullPath(path)));
+                freeBytesAvailable = (ulong)drive.AvailableFreeSpace;
+                totalNumberOfBytes = (ulong)drive.TotalSize;
+                totalNumberOfFreeBytes = (ulong)drive.TotalFreeSpace;
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is IOException)
+            {
+                throw new Win32Exception(ERROR_FILE_NOT_FOUND, ex.Message);
+            }
+        }
+    }
+}
