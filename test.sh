@@ -2,7 +2,7 @@
 # Installs what is missing, builds everything and runs all tests (under an X display, with a PDF printer).
 set -e
 cd "$(dirname "$0")"
-packages="mono-complete xvfb xauth cups printer-driver-cups-pdf"
+packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf"
 if ! dpkg -s $packages >/dev/null 2>&1; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $packages
