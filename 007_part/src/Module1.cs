@@ -43,220 +43,154 @@ internal unsafe partial class Module1
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     public static extern void* EncodePointer( void* _Ptr );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void _invalid_parameter_noinfo_noreturn();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int __CxxQueryExceptionSize();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void _CxxThrowException( void* p0,_s__ThrowInfo* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int __CxxDetectRethrow( void* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void __CxxUnregisterExceptionObject( void* p0,int p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int __CxxExceptionFilter( void* p0,void* p1,int p2,void* p3 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void delete( void* p0,uint p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void __std_exception_copy( __std_exception_data* p0,__std_exception_data* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void aby( sbyte* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void* @new( uint p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int __CxxRegisterExceptionObject( void* p0,void* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void* memmove( void* p0,void* p1,uint p2 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void abz( void* p0,uint p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void __std_exception_destroy( __std_exception_data* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int WideCharToMultiByte( uint p0,uint p1,char* p2,int p3,sbyte* p4,int p5,sbyte* p6,int* p7 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void* aca( uint p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void abz( void* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern uint acb( std.locale.id* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)]
     internal static extern char acc( std.bg* p0,sbyte p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern uint acd( std.locale.facet** p0,std.locale* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static extern bool ace( std.ios_base* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int acf( std.ios_base* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern long acg( std.ios_base* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern long acg( std.ios_base* p0,long p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.locale* ach( std.ios_base* p0,std.locale* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void aci( std.bm* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bn* acj( std.bn* p0,int p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void ack( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void acl( std.bp* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bm* acm( std.bm* p0,std.bo* p1,int p2 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* acn( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void aco( std.bo* p0,char* p1,char* p2,char* p3 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* acp( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void acq( std.bo* p0,char* p1,char* p2,char* p3 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void acr( std.bo* p0,int p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* acs( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* act( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* acu( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* acv( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bp* acw( std.bp* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)]
     internal static extern char acx( std.bp* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bo* acy( std.bp* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void acz( std.bp* p0,int p1,[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bn* ada( std.bn* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void adb( std.bn* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void aco( std.bo* p0,char* p1,char* p2 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* adc( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bo* ade( std.bo* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bn* adf( std.bp* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern ushort adg( std.bo* p0,[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern long adj( std.bo* p0,char* p1,long p2 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int mbstowcs_s( uint* p0,char* p1,uint p2,sbyte* p3,uint p4 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* _wsetlocale( int p0,char* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* wcsstr( char* p0,char* p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int* _errno();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void _invalid_parameter_noinfo();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int wcscpy_s( char* p0,uint p1,char* p2 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int _wsplitpath_s( char* p0,char* p1,uint p2,char* p3,uint p4,char* p5,uint p6,char* p7,uint p8 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int _wmakepath_s( char* p0,uint p1,char* p2,char* p3,char* p4,char* p5 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void adk( sbyte* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void adl( sbyte* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static extern bool adm();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.locale._Locimp* adn();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std._Lockit* ado( std._Lockit* p0,int p1 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void adp( std._Lockit* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int wcstol( char* p0,char** p1,int p2 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void* _getFiberPtrId();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void _cexit();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void Sleep( uint p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void abort();
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal static extern void __security_init_cookie();
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int __FrameUnwindFilter( _EXCEPTION_POINTERS* p0 );
-    [System.Runtime.InteropServices.DllImportAttribute("",EntryPoint="",SetLastError=true,CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void terminate();
     internal static UdiClientWrapper.UdiHead* ConstructUdiHead(UdiClientWrapper.UdiHead* t,UdiClientWrapper.HeadNumber headNumber,UdiClientWrapper.HeadType headType)
@@ -525,7 +459,7 @@ internal unsafe partial class Module1
         {
             for (; _UFirst != _ULast; _UFirst = _UFirst + 1)
             {
-                UdiClientWrapper.HeadType _UType = (UdiClientWrapper.HeadType)*((int*)_UFirst + 1);
+                UdiClientWrapper.HeadType _UType = (UdiClientWrapper.HeadType)(*((int*)_UFirst + 1));
                 if (UdiClientWrapper.HeadType.Numeric1 <= _UType && _UType <= UdiClientWrapper.HeadType.Numeric5)
                     return *(int*)_UFirst;
             }

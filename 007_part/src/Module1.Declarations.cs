@@ -1,0 +1,181 @@
+// The types and members that Module1.cs (the managed half of the C++/CLI UdiClientWrapper, as a
+// decompiler left it) uses and that the native half declared: only what the file uses. Types the
+// code only points at are empty structs; types whose layout it reads keep the 32-bit native layout
+// that its offsets imply. Natives are bodiless externs, as the file declares its own.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    [FixedAddressValueType] internal static bool oa;
+    [FixedAddressValueType] internal static bool oh;
+    [FixedAddressValueType] internal static bool ny;
+    [FixedAddressValueType] internal static bool oe;
+    [FixedAddressValueType] internal static int ob;
+    [FixedAddressValueType] internal static uint ou;
+    [FixedAddressValueType] internal static delegate*<void>* ot;
+    [FixedAddressValueType] internal static delegate*<void>* ox;
+    [FixedAddressValueType] internal static std._Fac_node* pa;
+    [FixedAddressValueType] internal static uint __scrt_native_dllmain_reason;
+    [FixedAddressValueType] internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sa(std.dn* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vd(std.dn* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void xa(std.ef* p0, uint p1, UdiClientWrapper.HeadNumber* p2, UdiClientWrapper.HeadType* p3);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vj(std.ek* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vx(std.ez* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vu();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vw(std.ef* p0, uint p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vv(std.ef* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ry(msclr.dq* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wm();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wq();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aec(uint p0, std.bk* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void pr(uint p0, std.bk* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zh(std.dn* p0, uint p1, std.bk* p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zi(std.dn* p0, uint p1, std.bk* p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern std.bk* zf(std.bk* p0, char* p1, uint p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int ri(std.bk* p0, std.bk* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int _atexit_m(delegate*<void> p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sz();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abu();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool zz();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool aaa();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aad();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aar(b.LanguageSupport* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aau();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _app_exit_callback();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _exit_callback();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abh(object p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object abi();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abj();
+}
+
+internal struct gh { }
+internal struct dt { }
+internal struct _GUID { }
+internal struct _EXCEPTION_POINTERS { }
+internal struct __std_exception_data { }
+internal struct _s__ThrowInfo { }
+internal enum __scrt_native_startup_state { uninitialized }
+
+namespace std
+{
+    internal struct bf { }
+    internal struct bg { }
+    internal struct bk { }
+    internal struct bl { }
+    internal struct bm { }
+    internal struct bn { }
+    internal struct bo { }
+    internal struct bp { }
+    internal struct bq { }
+    internal struct br { }
+    internal struct bt { internal struct _Bxty { } }
+    internal struct bu { internal struct _Bxty { } }
+    internal struct bw { }
+    internal struct bx { }
+    internal struct ca { }
+    internal struct cb { }
+    internal struct cc { }
+    internal struct cd { }
+    internal struct dn { }
+    internal struct ds { }
+    internal struct ec { }
+    internal struct ef { }
+    internal struct ek { }
+    internal struct ez { }
+    internal struct fc { }
+    internal struct fd { }
+    internal struct fe { }
+    internal struct ff { }
+    internal struct fg { }
+    internal struct ft { }
+    internal struct ios_base { }
+    internal struct _Lockit { }
+    internal struct _Fac_node { }
+    internal struct _Facet_base { }
+    internal struct locale { internal struct id { } internal struct facet { } internal struct _Locimp { } }
+}
+
+namespace msclr
+{
+    internal struct dq { }
+}
+
+namespace msclr.interop.details
+{
+    internal struct dr { }
+}
+
+namespace b
+{
+    internal enum Progress { NotStarted }
+
+    internal struct LanguageSupport { }
+
+    internal class ThisModule { }
+
+    internal class ModuleLoadException : Exception
+    {
+        public ModuleLoadException(string message) : base(message) { }
+
+        public ModuleLoadException(string message, Exception innerException) : base(message, innerException) { }
+    }
+
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException
+    {
+        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException)
+            : base(message, innerException)
+        {
+        }
+    }
+
+    internal class ModuleUninitializer
+    {
+        internal static class _ModuleUninitializer
+        {
+            internal static void AddHandler(EventHandler handler)
+            {
+                AppDomain.CurrentDomain.DomainUnload += handler;
+            }
+        }
+    }
+}
+
+namespace UdiClientWrapper
+{
+    internal enum HeadNumber { }
+
+    internal enum HeadType { State, Pmt, Numeric1, Numeric2, Numeric3, Numeric4, Numeric5, Alpha, Alpha1, Alpha2 }
+
+    internal struct UdiHead
+    {
+        internal int number;
+        internal int type;
+    }
+
+    internal struct Udi { }
+
+    /// <summary>Udi* at +0, string vector at +4, ready flag at +16, head vector at +44/+48/+52,
+    /// PMT flag at +0x38, client timeout at +68, connection timeout at +72.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 76)]
+    internal struct CUdiClientIf
+    {
+        [Flags]
+        internal enum kindOfHeads { cNumericHeads = 1, cAlphaHeads = 2, cPmtHeads = 4, cStateHeads = 8 }
+    }
+}
+
+namespace UdiClientWrapper.c.__l2 { internal struct fp { } }
+namespace UdiClientWrapper.d.__l2 { internal struct fo { } }
+namespace UdiClientWrapper.e.__l2 { internal struct fn { } }
+namespace UdiClientWrapper.f.__l2 { internal struct fq { } }
+namespace UdiClientWrapper.g.__l2 { internal struct fs { } }
+namespace UdiClientWrapper.h.__l2 { internal struct fr { } }
+namespace UdiClientWrapper.i.__l2 { internal struct fh { } }
+namespace UdiClientWrapper.j.__l2 { internal struct fm { } }
+namespace UdiClientWrapper.k.__l2 { internal struct fj { } }
+namespace UdiClientWrapper.u.__l2 { internal struct el { } }
+namespace UdiClientWrapper.y.__l2 { internal struct fa { } }
