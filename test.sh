@@ -7,7 +7,10 @@ if ! dpkg -s $packages >/dev/null 2>&1; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $packages
 fi
-pgrep -x cupsd >/dev/null || cupsd
+if ! pgrep -x cupsd >/dev/null; then
+  cupsd
+  trap 'pkill -x cupsd' EXIT
+fi
 for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 dotnet build Program.slnx
