@@ -235,7 +235,7 @@ namespace System.Data.SqlServerCe
 
         public void Delete()
         {
-            Execute("DELETE FROM " + m_table + " WHERE rowid = " + m_rowIds[m_position], Current);
+            Execute("DELETE FROM " + m_table + " WHERE rowid = " + m_rowIds[m_position], CreateRecord());
         }
 
         public void Insert(SqlCeUpdatableRecord record)
