@@ -27,6 +27,11 @@ namespace Program.Tests.Logging
             return appender;
         }
 
+        private static LoggingEvent[] Events(MemoryAppender appender)
+        {
+            return appender.GetEvents().Where(e => e.LoggerName == nameof(LoggingTests)).ToArray();
+        }
+
         [Fact]
         public void PlainMessagesGoToLog4netUnderTheCategory()
         {
@@ -69,8 +74,8 @@ namespace Program.Tests.Logging
             Assert.Equal(0, untouched.ThreadId);
 
             Assert.Equal(new[] { "filled (LoggingTests.cs:" + filled.SourceLineNumber + ")", "kept (LoggingTests.cs:7)", "untouched" },
-                appender.GetEvents().Select(e => e.RenderedMessage));
-            Assert.Equal(new[] { Level.Error, Level.Warn, Level.Error }, appender.GetEvents().Select(e => e.Level));
+                Events(appender).Select(e => e.RenderedMessage));
+            Assert.Equal(new[] { Level.Error, Level.Warn, Level.Error }, Events(appender).Select(e => e.Level));
         }
 
         [Fact]
