@@ -34,9 +34,10 @@ namespace System.Data.SqlServerCe
 
         public string CommandText { get; set; }
 
-        // SQL CE の IDENTITY 列を SQLite の自動採番キーにする
+        // SQL CE の IDENTITY 列を SQLite の自動採番キーに、uniqueidentifier 列を GUID として比べる列にする
         private static string ToSqlite(string sql)
         {
+            sql = Regex.Replace(sql, @"\buniqueidentifier\b", "uniqueidentifier COLLATE " + GuidCollation.Name, RegexOptions.IgnoreCase);
             return Regex.Replace(sql, @"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s*(NOT\s+NULL\s+)?PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
         }
 
@@ -82,6 +83,17 @@ namespace System.Data.SqlServerCe
         public void Dispose()
         {
         }
+    }
+
+    /// <summary>Compares uniqueidentifier values as GUIDs, case ignored, as SQL Server Compact does.</summary>
+    [SqliteFunction(Name = Name, FuncType = FunctionType.Collation)]
+    internal class GuidCollation : SqliteFunction
+    {
+        internal const string Name = "GUID";
+
+        private static string Normalize(string value) => Guid.TryParse(value, out Guid guid) ? guid.ToString() : value.ToLowerInvariant();
+
+        public override int Compare(string param1, string param2) => string.CompareOrdinal(Normalize(param1), Normalize(param2));
     }
 
     /// <summary>A record whose values are set by column position.</summary>

@@ -21,6 +21,11 @@ namespace System.Data.SqlServerCe
         internal SqliteConnection Inner;
         internal SqliteTransaction PendingTransaction;
 
+        static SqlCeConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(GuidCollation));
+        }
+
         public SqlCeConnection(string connectionString)
         {
             foreach (string item in connectionString.Split(';'))

@@ -96,7 +96,7 @@ namespace Program.Tests.PSchedule
             var other = new CSchedule { Logon = logon };
             Assert.True(other.AttachName("it's mine", out error, out message), message);
             Assert.Equal(guid, other.UniqueGuid);
-            Assert.True(other.AttachStrGuid(guid.ToString(), out error, out message), message);
+            Assert.True(other.AttachStrGuid(guid.ToString().ToUpperInvariant(), out error, out message), message);
             Assert.Equal(id, other.UniqueId);
             Assert.True(other.AttachId(id, out error, out message), message);
             Assert.Equal("it's mine", other.UniqueName);
@@ -129,6 +129,10 @@ namespace Program.Tests.PSchedule
             var logon = Connected();
             var schedule = new CSchedule { Logon = logon };
             Assert.True(schedule.Create("files", out error, out message), message);
+            var others = new CSchedule { Logon = logon };
+            Assert.True(others.Create("others", out error, out message), message);
+            others[1] = NewFile("O8000", FileStatusCode.HOLD);
+            others[2] = NewFile("O9000", FileStatusCode.HOLD);
             var first = NewFile("O1000", FileStatusCode.PENDING);
             schedule[1] = first;
             schedule[2] = NewFile("O2000", FileStatusCode.HOLD);
@@ -146,11 +150,13 @@ namespace Program.Tests.PSchedule
             back.RemoveFileWhenCompleted = true;
             Assert.Equal(FileStatusCode.COMPLETED, schedule[1].FileStatus);
             Assert.True(schedule[1].RemoveFileWhenCompleted);
+            Assert.Equal(first.UniqueGuid, schedule[1].UniqueGuid);
 
             Assert.True(schedule[2].Delete(out error, out message), message);
             Assert.Equal(2, schedule.CountScheduleFiles);
             Assert.Equal("O3000", schedule[2].FileName);
             Assert.Null(schedule[3]);
+            Assert.Equal("O9000", others[2].FileName);
         }
 
         [Fact]

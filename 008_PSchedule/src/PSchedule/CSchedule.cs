@@ -240,7 +240,7 @@ namespace PSchedule
 					if(rs.ReadFirst() == true)
 					{
 						sf = new CScheduleFile();
-						sf.Create(out ErrorNumber, out strError);
+						sf.Attach(rs.GetGuid(1), out ErrorNumber, out strError);
 						sf.FileName = rs.GetString(4);                                           // file name
 						sf.CommandName = rs.GetString(5);                                        // command name
 						sf.m_lId = rs.GetInt32(0);                                               // id

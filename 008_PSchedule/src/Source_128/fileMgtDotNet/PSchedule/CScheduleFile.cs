@@ -151,7 +151,7 @@ namespace PSchedule
             }
 
             // adjust Ordinal entry for any scheduled file with a bigger ordinal value.
-            command = new SqlCeCommand("UPDATE T_SFC_SCHEDULE_FILE SET ORDINAL = ORDINAL-1 WHERE ORDINAL > "+m_ulOrdinal.ToString(), m_Connection);
+            command = new SqlCeCommand("UPDATE T_SFC_SCHEDULE_FILE SET ORDINAL = ORDINAL-1 WHERE SCHEDULE_ID = "+m_lScheduleId.ToString()+" AND ORDINAL > "+m_ulOrdinal.ToString(), m_Connection);
             try
             {
                 command.Connection.Open();
