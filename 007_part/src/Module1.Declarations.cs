@@ -28,7 +28,6 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vu();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vw(std.ef* p0, uint p1);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vv(std.ef* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ry(msclr.dq* p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wm();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wq();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aec(uint p0, std.bk* p1);
@@ -50,6 +49,14 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abh(object p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object abi();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abj();
+
+    // The destructor of the Udi object's managed client handle (msclr): managed code, not native.
+    [System.Security.SecurityCriticalAttribute()]
+    internal static void ry(msclr.dq* p0)
+    {
+        ResetUdiClient(p0,null);
+        FreeUdiClientHandle((dt*)p0);
+    }
 }
 
 internal struct gh { }

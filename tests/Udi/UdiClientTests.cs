@@ -116,6 +116,9 @@ namespace Program.Tests.Udi
                 client.TransferFile(local, @"NC_MEMORY\1\BIG", false);
                 Assert.Equal(content, File.ReadAllBytes(Path.Combine(server.NcFolder, "BIG")));
                 Assert.Equal(UdiError.RECV_FAULT, ErrorOf(() => client.ReceiveFile(@"NC_MEMORY\1\BIG", local + ".back")));
+                File.WriteAllBytes(Path.Combine(server.NcFolder, "EMPTY"), new byte[0]);
+                client.ReceiveFile(@"NC_MEMORY\1\EMPTY", local + ".back");
+                Assert.Empty(File.ReadAllBytes(local + ".back"));
 
                 Assert.Contains(@"SUB\", client.ReadDirectory(@"NC_MEMORY\1\", false));
                 Assert.DoesNotContain(@"SUB\O1000", client.ReadDirectory(@"NC_MEMORY\1\", false));

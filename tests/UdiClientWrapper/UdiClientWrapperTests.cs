@@ -125,9 +125,10 @@ namespace Program.Tests.UdiClientWrapper
                 Assert.NotSame(first, second);
                 Assert.Equal(2.5f, second.GetUdiVersion());
                 Assert.Throws<NullReferenceException>(() => first.GetNumber(1, new[] { 1, 1, 1, 1, 1, 1 }));
-                second.Dispose();
+                Module1.ry((msclr.dq*)slot);
+                Assert.Throws<NullReferenceException>(() => second.GetNumber(1, new[] { 1, 1, 1, 1, 1, 1 }));
+                Assert.Equal(0, *(int*)slot);
             }
-            handle.Free();
         }
 
         private std.bk* WideString(byte* at, string text, char* heap)

@@ -391,7 +391,7 @@ namespace ZaldaNo.Udi.Client
             // 指定のパスのファイルに保存
             using (SafeFileStream f = new SafeFileStream(destinationPathName, FileMode.Create, FileAccess.ReadWrite))
             {
-                byte[] data = replyMessageReceiveFile.Data.ToArray();
+                byte[] data = replyMessageReceiveFile.Data != null ? replyMessageReceiveFile.Data.ToArray() : new byte[0];
                 f.Write(data, 0, data.Length);
             }
         }
