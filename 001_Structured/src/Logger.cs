@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.Tracing;
+using System.IO;
 using System.Runtime.CompilerServices;
 using log4net;
 using log4net.Core;
@@ -24,16 +25,16 @@ namespace ZaldaNo.Framework.Logging
 			this.logger = LogManager.GetLogger(typeof(Logger).Assembly, name);
 		}
 
-		public void Debug(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Debug(message);
-		public void Debug(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Debug(message, exception);
-		public void Info(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Info(message);
-		public void Info(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Info(message, exception);
-		public void Warn(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Warn(message);
-		public void Warn(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Warn(message, exception);
-		public void Error(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Error(message);
-		public void Error(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Error(message, exception);
-		public void Fatal(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Fatal(message);
-		public void Fatal(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => logger.Fatal(message, exception);
+		public void Debug(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Debug, message, null, path, line);
+		public void Debug(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Debug, message, exception, path, line);
+		public void Info(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Info, message, null, path, line);
+		public void Info(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Info, message, exception, path, line);
+		public void Warn(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Warn, message, null, path, line);
+		public void Warn(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Warn, message, exception, path, line);
+		public void Error(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Error, message, null, path, line);
+		public void Error(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Error, message, exception, path, line);
+		public void Fatal(object message, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Fatal, message, null, path, line);
+		public void Fatal(object message, Exception exception, [CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => Log(Level.Fatal, message, exception, path, line);
 
 		public void Write(EventLevel level, LogEvent log, LogEventOption option = LogEventOption.AutoFillRequiredIfNull,
 			Exception exception = null,
@@ -43,6 +44,11 @@ namespace ZaldaNo.Framework.Logging
 			new LogEventAutoFill(option).AutoFill(log, level, this, path, line);
 			log.Write(service.EventSource);
 			this.logger.Logger.Log(typeof(Logger), ToLevel(level), log.ToString(), exception);
+		}
+
+		private void Log(Level level, object message, Exception exception, string path, int line)
+		{
+			this.logger.Logger.Log(typeof(Logger), level, FormattableString.Invariant($"{message} ({Path.GetFileName(path)}:{line})"), exception);
 		}
 
 		private static Level ToLevel(EventLevel level)

@@ -1,8 +1,9 @@
 // Stand-in for the maker's ZaldaNo.Win32 library (ZaldaNo.Win32.Kernel32), which can't be had:
-// only the members that 005_SystemProxy calls, done with .NET's own file APIs.
+// only the members that 005_SystemProxy calls, done with .NET's own file APIs and libc's statvfs.
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.InteropServices;
 
 namespace ZaldaNo.Win32.Kernel32
 {
@@ -21,6 +22,7 @@ namespace ZaldaNo.Win32.Kernel32
     public static class Win32File
     {
         private const int ERROR_FILE_NOT_FOUND = 2;
+        private const int ERROR_PATH_NOT_FOUND = 3;
         private const int ERROR_ALREADY_EXISTS = 183;
 
         /// <summary>ファイルを移動します。既存のファイルは MOVEFILE_REPLACE_EXISTING のときだけ置き換えます。</summary>
@@ -41,20 +43,26 @@ namespace ZaldaNo.Win32.Kernel32
             File.Move(existingFileName, newFileName);
         }
 
-        /// <summary>パスのドライブの空き容量と全容量を取得します。</summary>
+        /// <summary>libc の struct statvfs (64 ビット Linux: x86-64 と arm64 で同じ配置)</summary>
+        [StructLayout(LayoutKind.Sequential, Size = 112)]
+        private struct StatVfs
+        {
+            public ulong f_bsize, f_frsize, f_blocks, f_bfree, f_bavail;
+        }
+
+        [DllImport("libc")]
+        private static extern int statvfs(string path, out StatVfs buf);
+
+        /// <summary>パスを持つファイルシステムの空き容量と全容量を取得します。</summary>
         public static void GetDiskFreeSpaceEx(string path, out ulong freeBytesAvailable, out ulong totalNumberOfBytes, out ulong totalNumberOfFreeBytes)
         {
-            try
+            if (statvfs(Path.GetFullPath(path), out StatVfs buf) != 0)
             {
-                var drive = new DriveInfo(Path.GetPathRoot(Path.GetFullPath(path)));
-                freeBytesAvailable = (ulong)drive.AvailableFreeSpace;
-                totalNumberOfBytes = (ulong)drive.TotalSize;
-                totalNumberOfFreeBytes = (ulong)drive.TotalFreeSpace;
+                throw new Win32Exception(ERROR_PATH_NOT_FOUND);
             }
-            catch (Exception ex) when (ex is ArgumentException || ex is IOException)
-            {
-                throw new Win32Exception(ERROR_FILE_NOT_FOUND, ex.Message);
-            }
+            freeBytesAvailable = buf.f_bavail * buf.f_frsize;
+            totalNumberOfBytes = buf.f_blocks * buf.f_frsize;
+            totalNumberOfFreeBytes = buf.f_bfree * buf.f_frsize;
         }
     }
 }

@@ -42,9 +42,10 @@ namespace Program.Tests.Logging
 
             LoggingEvent warn = appender.GetEvents().Single(e => e.LoggerName == "PlainCategory");
             Assert.Equal(Level.Warn, warn.Level);
-            Assert.Equal("careful", warn.MessageObject);
+            Assert.Matches(@"^careful \(LoggingTests\.cs:\d+\)$", warn.RenderedMessage);
+            Assert.Equal(typeof(LoggingTests).FullName, warn.LocationInformation.ClassName);
             Assert.Same(ex, warn.ExceptionObject);
-            Assert.Equal("from loggable", appender.GetEvents().Single(e => e.LoggerName == nameof(Loggable)).MessageObject);
+            Assert.Equal("from loggable (LoggingTests.cs:20)", appender.GetEvents().Single(e => e.LoggerName == nameof(Loggable)).RenderedMessage);
         }
 
         [Fact]

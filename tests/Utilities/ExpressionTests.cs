@@ -29,6 +29,12 @@ namespace Program.Tests.Utilities
         }
 
         [Fact]
+        public void ToStringGivesTheReversePolishOrder()
+        {
+            Assert.Equal("1 2 + 3 2 ^ *", new ReversePolishNotation("( 1 + 2 ) * 3 ^ 2".Split(' ')).ToString());
+        }
+
+        [Fact]
         public void UnknownTokenIsRejected()
         {
             Assert.Throws<System.InvalidOperationException>(() => Eval("1 + x"));

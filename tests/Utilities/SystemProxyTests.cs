@@ -64,6 +64,10 @@ namespace Program.Tests.Utilities
             Assert.True(total > 0);
             Assert.InRange(available, 1UL, total);
             Assert.InRange(free, available, total);
+            file.GetDiskFreeSpaceEx("/proc", out available, out total, out free);
+            Assert.Equal(0UL, total);
+            var missing = Assert.Throws<IOException>(() => file.GetDiskFreeSpaceEx(Path.Combine(dir, "missing"), out available, out total, out free));
+            Assert.Equal(3, ((System.ComponentModel.Win32Exception)missing.InnerException).NativeErrorCode);
         }
 
         [Fact]

@@ -665,7 +665,7 @@ namespace ZaldaNo.Utilities
         /// </summary>
         public override string ToString()
         {
-            return m_reversePolish.ToString();
+            return string.Join(" ", m_reversePolish);
         }
 
         #endregion
