@@ -9,7 +9,7 @@ if ! dpkg -s $packages >/dev/null 2>&1; then
 fi
 if ! pgrep -x cupsd >/dev/null; then
   cupsd
-  trap 'pkill -x cupsd' EXIT
+  trap 'pkill -x cupsd; while pgrep -x cupsd >/dev/null; do sleep 0.2; done' EXIT
 fi
 for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
