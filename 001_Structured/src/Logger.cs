@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.Tracing;
+using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
 using log4net;
@@ -48,7 +49,8 @@ namespace ZaldaNo.Framework.Logging
 
 		private void Log(Level level, object message, Exception exception, string path, int line)
 		{
-			this.logger.Logger.Log(typeof(Logger), level, FormattableString.Invariant($"{message} ({Path.GetFileName(path)}:{line})"), exception);
+			var log = new SimpleMessageLogEvent(Convert.ToString(message, CultureInfo.InvariantCulture)) { SourceFileName = Path.GetFileName(path), SourceLineNumber = line };
+			this.logger.Logger.Log(typeof(Logger), level, log.ToString(), exception);
 		}
 
 		private static Level ToLevel(EventLevel level)
