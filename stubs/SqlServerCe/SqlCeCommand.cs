@@ -32,6 +32,9 @@ namespace System.Data.SqlServerCe
 
         public SqlCeConnection Connection { get; set; }
 
+        /// <summary>The transaction the command runs in: on SQLite, the one pending on its connection.</summary>
+        public SqlCeTransaction Transaction { get; set; }
+
         public string CommandText { get; set; }
 
         // SQL CE の IDENTITY 列を SQLite の自動採番キーに、uniqueidentifier 列を GUID として比べる列にする

@@ -9,8 +9,8 @@ using Mono.Data.Sqlite;
 namespace System.Data.SqlServerCe
 {
     /// <summary>
-    /// A connection to the database file named by "data source". Commands run while a transaction
-    /// is pending belong to it, whether or not the connection was opened: Commit keeps them, Rollback drops them.
+    /// A connection to the database file named by "data source". A transaction needs the connection open;
+    /// commands run while it is pending belong to it: Commit keeps them, Rollback or Close drops them.
     /// </summary>
     public class SqlCeConnection : IDisposable
     {
@@ -56,6 +56,10 @@ namespace System.Data.SqlServerCe
 
         public void Open()
         {
+            if (m_isOpen)
+            {
+                throw new InvalidOperationException("The connection is already open.");
+            }
             EnsureInner();
             m_isOpen = true;
         }
@@ -63,27 +67,31 @@ namespace System.Data.SqlServerCe
         public void Close()
         {
             m_isOpen = false;
-            if (PendingTransaction == null)
+            if (PendingTransaction != null)
             {
-                Inner?.Dispose();
-                Inner = null;
+                EndTransaction(PendingTransaction, false);
             }
+            Inner?.Dispose();
+            Inner = null;
         }
 
         public SqlCeTransaction BeginTransaction()
         {
+            if (!m_isOpen)
+            {
+                throw new InvalidOperationException("The connection is not open.");
+            }
             if (PendingTransaction != null)
             {
                 throw new InvalidOperationException("A transaction is already pending.");
             }
-            EnsureInner();
             PendingTransaction = Inner.BeginTransaction();
-            return new SqlCeTransaction(this);
+            return new SqlCeTransaction(this, PendingTransaction);
         }
 
-        internal void EndTransaction(bool commit)
+        internal void EndTransaction(SqliteTransaction transaction, bool commit)
         {
-            if (PendingTransaction == null)
+            if (PendingTransaction == null || PendingTransaction != transaction)
             {
                 throw new InvalidOperationException("The transaction has already ended.");
             }
@@ -96,10 +104,6 @@ namespace System.Data.SqlServerCe
                 PendingTransaction.Rollback();
             }
             PendingTransaction = null;
-            if (!m_isOpen)
-            {
-                Close();
-            }
         }
 
         private void EnsureInner()
@@ -128,10 +132,6 @@ namespace System.Data.SqlServerCe
 
         public void Dispose()
         {
-            if (PendingTransaction != null)
-            {
-                EndTransaction(false);
-            }
             Close();
         }
     }
@@ -139,25 +139,27 @@ namespace System.Data.SqlServerCe
     public class SqlCeTransaction : IDisposable
     {
         private SqlCeConnection m_connection;
+        private SqliteTransaction m_inner;
 
-        internal SqlCeTransaction(SqlCeConnection connection)
+        internal SqlCeTransaction(SqlCeConnection connection, SqliteTransaction inner)
         {
             m_connection = connection;
+            m_inner = inner;
         }
 
         public void Commit()
         {
-            m_connection.EndTransaction(true);
+            m_connection.EndTransaction(m_inner, true);
         }
 
         public void Rollback()
         {
-            m_connection.EndTransaction(false);
+            m_connection.EndTransaction(m_inner, false);
         }
 
         public void Dispose()
         {
-            if (m_connection.PendingTransaction != null)
+            if (m_connection.PendingTransaction == m_inner)
             {
                 Rollback();
             }

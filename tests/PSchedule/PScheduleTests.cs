@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using PSchedule;
 using Xunit;
 
@@ -11,14 +13,19 @@ namespace Program.Tests.PSchedule
         private readonly string db;
         private PredatorErrorCode error;
         private string message;
+        private readonly Timer messageBoxCloser = new Timer { Interval = 100 };
 
         public PScheduleTests()
         {
             db = Path.Combine(dir, "schedule.sdf");
+            // PSchedule shows its exceptions in message boxes: close them, so that a failure returns
+            messageBoxCloser.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(form => form.Close());
+            messageBoxCloser.Start();
         }
 
         public void Dispose()
         {
+            messageBoxCloser.Dispose();
             Directory.Delete(dir, true);
         }
 
@@ -74,7 +81,9 @@ namespace Program.Tests.PSchedule
             Assert.True(logon.OpenTransaction(out error, out message), message);
             Assert.True(logon.DoSQLNonQuery("INSERT INTO T_SFC_SCHEDULE (SCHEDULE_PXPNODE_GUID, SCHEDULE_NAME) VALUES ('" + Guid.NewGuid() + "', 'dropped')", out error, out message), message);
             Assert.True(schedule.AttachName("dropped", out error, out message), message);
+            Assert.True(new CSchedule { Logon = logon }.Create("created inside", out error, out message), message);
             Assert.True(logon.RollbackTransaction(out error, out message), message);
+            Assert.False(schedule.AttachName("created inside", out error, out message));
 
             Assert.True(schedule.AttachName("kept", out error, out message), message);
             Assert.False(schedule.AttachName("dropped", out error, out message));
@@ -157,6 +166,12 @@ namespace Program.Tests.PSchedule
             Assert.Equal("O3000", schedule[2].FileName);
             Assert.Null(schedule[3]);
             Assert.Equal("O9000", others[2].FileName);
+
+            CScheduleFile open = schedule[1];
+            open.Connection.Open();
+            Assert.False(open.Delete(out error, out message));
+            Assert.Equal(PredatorErrorCode.ERROR_UNKNOWN_EXCEPTION, error);
+            Assert.Equal(new[] { "O1000", "O3000" }, new[] { schedule[1].FileName, schedule[2].FileName });
         }
 
         [Fact]

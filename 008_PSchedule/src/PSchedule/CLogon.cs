@@ -124,6 +124,7 @@ namespace PSchedule
 			bool b=false;
 			try
 			{
+				m_sqlConnection.Open();
 				m_sqlTransaction = m_sqlConnection.BeginTransaction();
 				b = true;
 			}
@@ -145,10 +146,14 @@ namespace PSchedule
 				return false;
 			}
 			SqlCeCommand cmd = new SqlCeCommand(strSqlQuery, m_sqlConnection);
+			cmd.Transaction = m_sqlTransaction;
 			bool b = false;
 			try
 			{
-				cmd.Connection.Open();
+				if(cmd.Transaction == null)
+				{
+					cmd.Connection.Open();
+				}
 				cmd.ExecuteNonQuery();
 				b=true;
 			}
@@ -159,7 +164,10 @@ namespace PSchedule
 			}
       finally
       {
-        cmd.Connection.Close();
+        if(cmd.Transaction == null)
+        {
+          cmd.Connection.Close();
+        }
       }
 			cmd.Dispose();
 			cmd = null;
@@ -192,6 +200,7 @@ namespace PSchedule
 			}
 			m_sqlTransaction.Dispose();
 			m_sqlTransaction = null;
+			m_sqlConnection.Close();
 			return b;
 		}
 		public bool RollbackTransaction(out PredatorErrorCode ErrorNumber, out string strError)
@@ -222,6 +231,7 @@ namespace PSchedule
 			}
 			m_sqlTransaction.Dispose();
 			m_sqlTransaction = null;
+			m_sqlConnection.Close();
 			return b;
 		}
 		public bool DisconnectFromDatabase(out PredatorErrorCode ErrorNumber, out string strError)

@@ -106,10 +106,14 @@ namespace PSchedule
 			}
 			string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE " + strWhereClause;
 			System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+			cmd.Transaction = m_Logon.Transaction;
 			bool b=false;
 			try
 			{
-				cmd.Connection.Open();
+				if(cmd.Transaction == null)
+				{
+					cmd.Connection.Open();
+				}
 				System.Data.SqlServerCe.SqlCeResultSet rs = cmd.ExecuteResultSet(System.Data.SqlServerCe.ResultSetOptions.Sensitive | System.Data.SqlServerCe.ResultSetOptions.Updatable);
 				if(rs.ReadFirst() == true)
 				{
@@ -129,7 +133,10 @@ namespace PSchedule
 			}
       finally
       {
-        cmd.Connection.Close();
+        if(cmd.Transaction == null)
+        {
+          cmd.Connection.Close();
+        }
       }
 			if(b==false)
 			{
@@ -153,10 +160,14 @@ namespace PSchedule
 			}
 			string strSQLQuery = "DELETE FROM T_SFC_SCHEDULE WHERE SCHEDULE_ID = " + m_lId.ToString();
 			System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+			cmd.Transaction = m_Logon.Transaction;
 			bool b = false;
 			try
 			{
-				cmd.Connection.Open();
+				if(cmd.Transaction == null)
+				{
+					cmd.Connection.Open();
+				}
 				cmd.ExecuteNonQuery();
 				b = true;
 			}
@@ -168,7 +179,10 @@ namespace PSchedule
 			}
       finally
       {
-        cmd.Connection.Close();
+        if(cmd.Transaction == null)
+        {
+          cmd.Connection.Close();
+        }
       }
 			if(b==false)
 			{
@@ -197,10 +211,14 @@ namespace PSchedule
 				}
 				string strSQLQuery = "SELECT COUNT(SCHEDULE_ID) FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = " + m_lId.ToString();
 				System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+				cmd.Transaction = m_Logon.Transaction;
 				long lCount = 0;
 				try
 				{
-					cmd.Connection.Open();
+					if(cmd.Transaction == null)
+					{
+						cmd.Connection.Open();
+					}
 					object obj = cmd.ExecuteScalar();
 					if(obj != null && obj != System.DBNull.Value)
 					{
@@ -213,7 +231,10 @@ namespace PSchedule
 				}
         finally
         {
-          cmd.Connection.Close();
+          if(cmd.Transaction == null)
+          {
+            cmd.Connection.Close();
+          }
         }
 				return lCount;
 			}
@@ -233,9 +254,13 @@ namespace PSchedule
 				CScheduleFile sf = null;
 				string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = " + m_lId.ToString() + " AND ORDINAL = " + lIndex.ToString();
 				System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+				cmd.Transaction = m_Logon.Transaction;
 				try
 				{
-					cmd.Connection.Open();
+					if(cmd.Transaction == null)
+					{
+						cmd.Connection.Open();
+					}
 					System.Data.SqlServerCe.SqlCeResultSet rs = cmd.ExecuteResultSet(System.Data.SqlServerCe.ResultSetOptions.Sensitive | System.Data.SqlServerCe.ResultSetOptions.Updatable);
 					if(rs.ReadFirst() == true)
 					{
@@ -267,7 +292,10 @@ namespace PSchedule
 				}
         finally
         {
-          cmd.Connection.Close();
+          if(cmd.Transaction == null)
+          {
+            cmd.Connection.Close();
+          }
         }
 				return sf;
 			}
@@ -280,9 +308,13 @@ namespace PSchedule
 				}
 				string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = " + m_lId.ToString() + " AND ORDINAL = " + lIndex.ToString();
 				System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+				cmd.Transaction = m_Logon.Transaction;
 				try
 				{
-					cmd.Connection.Open();
+					if(cmd.Transaction == null)
+					{
+						cmd.Connection.Open();
+					}
 					System.Data.SqlServerCe.SqlCeResultSet rs = cmd.ExecuteResultSet(System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable);
 					if(rs.ReadFirst() == true)
 					{
@@ -340,7 +372,10 @@ namespace PSchedule
 				}
         finally
         {
-          cmd.Connection.Close();
+          if(cmd.Transaction == null)
+          {
+            cmd.Connection.Close();
+          }
         }
 			}
 		}

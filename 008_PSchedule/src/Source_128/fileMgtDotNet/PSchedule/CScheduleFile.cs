@@ -151,23 +151,26 @@ namespace PSchedule
             }
 
             // adjust Ordinal entry for any scheduled file with a bigger ordinal value.
-            command = new SqlCeCommand("UPDATE T_SFC_SCHEDULE_FILE SET ORDINAL = ORDINAL-1 WHERE SCHEDULE_ID = "+m_lScheduleId.ToString()+" AND ORDINAL > "+m_ulOrdinal.ToString(), m_Connection);
-            try
+            if (lRetVal)
             {
-                command.Connection.Open();
+                command = new SqlCeCommand("UPDATE T_SFC_SCHEDULE_FILE SET ORDINAL = ORDINAL-1 WHERE SCHEDULE_ID = "+m_lScheduleId.ToString()+" AND ORDINAL > "+m_ulOrdinal.ToString(), m_Connection);
+                try
+                {
+                    command.Connection.Open();
 
-                command.ExecuteNonQuery();
-                lRetVal = true;
-            }
-            catch (Exception e)
-            {
-                ErrorNumber = PredatorErrorCode.ERROR_UNKNOWN_EXCEPTION;
-                strError = e.ToString();
-                MessageBox.Show("Exception "+strError);
-            }
-            finally
-            {
-                command.Connection.Close();
+                    command.ExecuteNonQuery();
+                    lRetVal = true;
+                }
+                catch (Exception e)
+                {
+                    ErrorNumber = PredatorErrorCode.ERROR_UNKNOWN_EXCEPTION;
+                    strError = e.ToString();
+                    MessageBox.Show("Exception "+strError);
+                }
+                finally
+                {
+                    command.Connection.Close();
+                }
             }
 
             m_Connection.Close();
