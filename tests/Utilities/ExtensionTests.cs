@@ -37,6 +37,7 @@ namespace Program.Tests.Utilities
             Assert.Equal("0A FF 03", new byte[] { 10, 255, 3 }.ToStringHex());
             Assert.Equal("", new byte[0].ToStringHex());
             Assert.Equal(new[] { "a", "b", "" }, "a,b".SplitData(3));
+            Assert.Equal(new[] { "a", "b", "c" }, "a,b,c".SplitData(2));
             Assert.Equal("a b c", "  a   b c ".TrimCompact());
             Assert.Equal("\\U000A", '\n'.ToCodePointIfControlChar());
         }

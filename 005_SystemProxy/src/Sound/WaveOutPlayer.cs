@@ -73,8 +73,8 @@ namespace ZaldaNo.Utilities.Sound
 
         public static float MasterVolume 
         { 
-            get; 
-            set; 
+            get { return m_masterVolume; } 
+            set { m_masterVolume = value; m_volumeIsDirty = true; } 
         }
         
         public bool IsPlaying
@@ -115,7 +115,8 @@ namespace ZaldaNo.Utilities.Sound
         private bool m_waveHeaderIsReady;
         private SynchronizationContext m_syncContext;
         private Window m_window;
-        private bool m_volumeIsDirty = true;
+        private static float m_masterVolume = 1.0f;
+        private static bool m_volumeIsDirty = true;
         private WaveOutHandle m_handle = WaveOutHandle.Invalid;
         private IntPtr m_waveHeader = IntPtr.Zero;
         private WaveOutProc m_waveOutCallBack;
@@ -498,9 +499,12 @@ namespace ZaldaNo.Utilities.Sound
 
                 uint result = NativeMethods.waveOutUnprepareHeader(m_handle, m_waveHeader, Marshal.SizeOf(typeof(WaveHdr)));
 
-                Marshal.FreeHGlobal(header.lpData);
-                Marshal.FreeHGlobal(m_waveHeader);
-                m_waveHeader = IntPtr.Zero;
+                if (result != (uint)MMRESULT.WAVERR_STILLPLAYING)
+                {
+                    Marshal.FreeHGlobal(header.lpData);
+                    Marshal.FreeHGlobal(m_waveHeader);
+                    m_waveHeader = IntPtr.Zero;
+                }
 
                 if (result == (uint)MMRESULT.MMSYSERR_INVALIDHANDLE
                     || result == (uint)MMRESULT.MMSYSERR_NODRIVER
@@ -553,7 +557,7 @@ namespace ZaldaNo.Utilities.Sound
                 {
                     return NativeMethods.waveOutGetVolume(h, out volume);
                 });
-                MasterVolume = (volume & 0xFFFF) / (float)0xFFFF;
+                m_masterVolume = (volume & 0xFFFF) / (float)0xFFFF;
             }
         }
 

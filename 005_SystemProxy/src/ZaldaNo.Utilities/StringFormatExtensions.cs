@@ -133,7 +133,7 @@ namespace ZaldaNo.Utilities
             }
 
             string[] splitStr = inStr.Split(',');
-            string[] fullCellArray = Enumerable.Repeat("", count).ToArray();
+            string[] fullCellArray = Enumerable.Repeat("", Math.Max(count, splitStr.Length)).ToArray();
             splitStr.CopyTo(fullCellArray, 0);
             return fullCellArray;
         }
