@@ -1355,7 +1355,7 @@ internal unsafe partial class Module1
                             System.IntPtr _Realloc = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)_NewBase),new System.IntPtr((int)(*__pexit_list_size * 4 + 8)));
                             _OldEnd = (delegate*<void>*)((byte*)_Realloc.ToPointer() + ((byte*)_OldEnd - (byte*)_NewBase));
                             _NewBase = (delegate*<void>*)_Realloc.ToPointer();
-                            *__pexit_list_size += 4;
+                            *__pexit_list_size += 2;
                         }
                     }
 
