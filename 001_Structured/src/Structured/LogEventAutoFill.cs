@@ -225,7 +225,7 @@ namespace ZaldaNo.Framework.Logging.Structured
 			}
 
 			var counters = Registry.LocalMachine
-				.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Perflib\009")
+				.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Perflib\CurrentLanguage")
 				.GetValue("Counter") as string[];
 
 			var key = index.ToString(CultureInfo.InvariantCulture);
