@@ -91,7 +91,7 @@ namespace System.Data.SqlServerCe
 
         internal void EndTransaction(SqliteTransaction transaction, bool commit)
         {
-            if (PendingTransaction == null || PendingTransaction != transaction)
+            if (PendingTransaction != transaction)
             {
                 throw new InvalidOperationException("The transaction has already ended.");
             }
