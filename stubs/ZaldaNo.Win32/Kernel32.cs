@@ -1,5 +1,5 @@
 // Stand-in for the maker's ZaldaNo.Win32 library (ZaldaNo.Win32.Kernel32), which can't be had:
-// only the members that 005_SystemProxy calls, done with .NET's own file APIs and libc's statvfs.
+// only the members that ZaldaNo.Utilities calls, done with .NET's own file APIs and libc's statvfs.
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -1,5 +1,5 @@
 /* Stand-in for Windows' winmm.dll: only the mmio* functions that WaveFile
- * (005_SystemProxy/src/soundLibrary/WaveFile.cs) imports, walking RIFF chunks
+ * (ZaldaNo.Utilities/Sound/WaveFile.cs) imports, walking RIFF chunks
  * of a file with stdio. Mono maps winmm.dll to this library (libwinmm.so). */
 #include <stdint.h>
 #include <stdio.h>
