@@ -1,5 +1,5 @@
 // Stand-in for System.Data.SqlServerCe (SQL Server Compact, not served for this platform):
-// only what 008_PSchedule calls, handing on to SQLite through Mono.Data.Sqlite.
+// only what PSchedule calls, handing on to SQLite through Mono.Data.Sqlite.
 using System;
 using System.IO;
 using System.Security.Cryptography;
