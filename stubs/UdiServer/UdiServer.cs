@@ -1,5 +1,5 @@
 // Stand-in for the UDI server of a CNC machine (a console program, not the maker's server):
-// it speaks the UDI protocol of shared/UDI-PROTOCOL.md on 127.0.0.1 with 004's server-side classes,
+// it speaks the UDI protocol of shared/UDI-PROTOCOL.md on 127.0.0.1 with ZaldaNo.Udi.Protocol's server-side classes,
 // keeps written values, serves a folder as the machine's files and pushes hot links.
 // Start: mono UdiServer.exe [port (1391; 0 = any free port)] [folder (./UdiServerFiles)]
 using System;
