@@ -170,21 +170,21 @@ namespace ZaldaNo.Udi.Protocol
       
       // Checksum.
       int checksum = 0;
-      int nChksumData = 0;
+      int messageLength = 0;
       foreach (byte data in sendBuffer)
       {
         sbyte temp = (sbyte)data;
         checksum += temp;
-        nChksumData++;
+        messageLength++;
       }
 
       // Message length.
-      nChksumData += 4;
-      nChksumData += 4;
+      messageLength += 4;
+      messageLength += 4;
 
-      byte[] nChksumByte = BitConverter.GetBytes(nChksumData);
+      byte[] messageLengthBytes = BitConverter.GetBytes(messageLength);
 
-      sendBuffer.InsertRange(BufferIndexOfMessageLength, nChksumByte);
+      sendBuffer.InsertRange(BufferIndexOfMessageLength, messageLengthBytes);
       sendBuffer.AddRange(BitConverter.GetBytes(checksum));
       return sendBuffer.AsReadOnly();
     }

@@ -106,26 +106,26 @@ namespace ZaldaNo.Udi.Protocol
 
       // チェックサム.
       int checksum = 0;
-      int nChksumData = 0;
+      int messageLength = 0;
       foreach (byte data in sendBuffer)
       {
         sbyte temp = (sbyte)data;
         checksum += temp;
-        nChksumData++;
+        messageLength++;
       }
 
       // 「メッセージ長」「チェックサム」の 2 つのバッファーサイズをメッセージ長に足す必要がある.
-      nChksumData += 4;
-      nChksumData += 4;
+      messageLength += 4;
+      messageLength += 4;
 
-      byte[] nChksumByte = BitConverter.GetBytes(nChksumData);
-      foreach (byte nData in nChksumByte)
+      byte[] messageLengthBytes = BitConverter.GetBytes(messageLength);
+      foreach (byte nData in messageLengthBytes)
       {
         sbyte temp = (sbyte)nData;
         checksum += temp;
       }
 
-      sendBuffer.InsertRange(0, nChksumByte);
+      sendBuffer.InsertRange(0, messageLengthBytes);
       sendBuffer.AddRange(BitConverter.GetBytes(checksum));
 
       return sendBuffer.AsReadOnly();
