@@ -173,8 +173,7 @@ namespace ZaldaNo.Udi.Protocol
       int messageLength = 0;
       foreach (byte data in sendBuffer)
       {
-        sbyte temp = (sbyte)data;
-        checksum += temp;
+        checksum += (sbyte)data;
         messageLength++;
       }
 
@@ -392,8 +391,7 @@ namespace ZaldaNo.Udi.Protocol
         int checksum = 0;
         for (int i = BufferSizeOfInt; i < (messageSize - BufferSizeOfInt); i++)
         {
-          sbyte byteValue = (sbyte)buffer[i];
-          checksum = checksum + byteValue;
+          checksum += (sbyte)buffer[i];
         }
 
         // 出力する.

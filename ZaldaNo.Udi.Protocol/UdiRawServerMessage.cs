@@ -156,8 +156,7 @@ namespace ZaldaNo.Udi.Protocol
         //   DCCS やメガネのプログラムが C# ではなく C/C++ で開発されているため、
         //   型変換時（sbyte->int の後 byte->int）は、データの符号を考慮した変換されている前提をリリース初期から使っています。
         //   そのため unit8 ではなく連結先のクライアントや FANUC と同じく int8 で変換しています。
-        sbyte temp = (sbyte)data;
-        checksum += temp;
+        checksum += (sbyte)data;
         messageLength++;
       }
 
@@ -168,8 +167,7 @@ namespace ZaldaNo.Udi.Protocol
       byte[] messageLengthBytes = BitConverter.GetBytes(messageLength);
       foreach (byte nData in messageLengthBytes)
       {
-        sbyte temp = (sbyte)nData;
-        checksum += temp;
+        checksum += (sbyte)nData;
       }
 
       sendBuffer.InsertRange(0, messageLengthBytes);
@@ -345,8 +343,7 @@ namespace ZaldaNo.Udi.Protocol
         int checksum = 0;
         for (int i = 0; i < (messageSize - 4); i++)
         {
-          sbyte byteValue = (sbyte)buffer[i];
-          checksum = checksum + byteValue;
+          checksum += (sbyte)buffer[i];
         }
 
         if (checksum != nCheckSum)

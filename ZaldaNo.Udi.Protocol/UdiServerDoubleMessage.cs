@@ -109,8 +109,7 @@ namespace ZaldaNo.Udi.Protocol
       int messageLength = 0;
       foreach (byte data in sendBuffer)
       {
-        sbyte temp = (sbyte)data;
-        checksum += temp;
+        checksum += (sbyte)data;
         messageLength++;
       }
 
@@ -121,8 +120,7 @@ namespace ZaldaNo.Udi.Protocol
       byte[] messageLengthBytes = BitConverter.GetBytes(messageLength);
       foreach (byte nData in messageLengthBytes)
       {
-        sbyte temp = (sbyte)nData;
-        checksum += temp;
+        checksum += (sbyte)nData;
       }
 
       sendBuffer.InsertRange(0, messageLengthBytes);

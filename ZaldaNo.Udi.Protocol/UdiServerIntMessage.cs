@@ -93,8 +93,7 @@ namespace ZaldaNo.Udi.Protocol
       List<byte> dataBuffer = new List<byte>();
       foreach (int num in m_data)
       {
-        double temp = (double)num;
-        dataBuffer.AddRange(BitConverter.GetBytes(temp));
+        dataBuffer.AddRange(BitConverter.GetBytes((double)num));
       }
 
       sendBuffer.AddRange(dataBuffer);
@@ -110,8 +109,7 @@ namespace ZaldaNo.Udi.Protocol
       int messageLength = 0;
       foreach (byte data in sendBuffer)
       {
-        sbyte temp = (sbyte)data;
-        checksum += temp;
+        checksum += (sbyte)data;
         messageLength++;
       }
 
@@ -122,8 +120,7 @@ namespace ZaldaNo.Udi.Protocol
       byte[] messageLengthBytes = BitConverter.GetBytes(messageLength);
       foreach (byte nData in messageLengthBytes)
       {
-        sbyte temp = (sbyte)nData;
-        checksum += temp;
+        checksum += (sbyte)nData;
       }
 
       sendBuffer.InsertRange(0, messageLengthBytes);

@@ -100,8 +100,7 @@ namespace ZaldaNo.Udi.Protocol
             int size = 0;
             foreach (byte b in byteData)
             {
-                sbyte sb = (sbyte)b;
-                sum += sb;
+                sum += (sbyte)b;
                 size++;
             }
             //ヘッダー、チェックサムの分足しておく
@@ -114,8 +113,7 @@ namespace ZaldaNo.Udi.Protocol
             byteData.InsertRange(0, bufferSize); //ヘッダー
             foreach (byte b in bufferSize)
             {
-                sbyte sb = (sbyte)b;
-                sum += sb;
+                sum += (sbyte)b;
             }
 
             byteData.AddRange(BitConverter.GetBytes(sum));
