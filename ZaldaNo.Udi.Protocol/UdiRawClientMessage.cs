@@ -267,7 +267,7 @@ namespace ZaldaNo.Udi.Protocol
       try
       {
         // 受信パケットバッファ.
-        const int BufferSize = 33000;
+        const int BufferSize = UdiDefinitions.MaxReceiveLength;
         
         // 受信パケットのサイズ.
         int messageSize = BufferSize;

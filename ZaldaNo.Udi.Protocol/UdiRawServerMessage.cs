@@ -258,7 +258,7 @@ namespace ZaldaNo.Udi.Protocol
       try
       {
         // 受信パケットバッファ.
-        const int BufferSize = 33000;
+        const int BufferSize = UdiDefinitions.MaxReceiveLength;
 
         // 受信パケットのサイズ.
         int messageSize = BufferSize;
@@ -276,7 +276,7 @@ namespace ZaldaNo.Udi.Protocol
           }
           else
           {
-            len = socket.Receive(buffer, nLength, 4 - nLength, SocketFlags.None);
+            len = socket.Receive(buffer, nLength, UdiDefinitions.MessageHeaderLength - nLength, SocketFlags.None);
           }
 
           // 接続切断.
@@ -290,7 +290,7 @@ namespace ZaldaNo.Udi.Protocol
           nLength = nLength + len;
           
           // まず、先頭 4 byte = 受信パケットのサイズを受信する.
-          if (!isMessageSizeDecided && (nLength >= 4))
+          if (!isMessageSizeDecided && (nLength >= UdiDefinitions.MessageHeaderLength))
           {
             // パケットの大きさ読み直し.
             messageSize = BitConverter.ToInt32(buffer, 0);

@@ -17,7 +17,7 @@ namespace ZaldaNo.Udi.Server
 {
     public class UdiServer
     {
-        private const int MaxReplyData = 33000 - 44;
+        private const int MaxReplyData = UdiDefinitions.MaxReceiveLength - 44;
 
         private class StoredValue
         {
@@ -48,7 +48,7 @@ namespace ZaldaNo.Udi.Server
 
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0], CultureInfo.InvariantCulture) : 1391;
+            int port = args.Length > 0 ? int.Parse(args[0], CultureInfo.InvariantCulture) : UdiDefinitions.DefaultUdiPortNumber;
             string root = args.Length > 1 ? args[1] : "UdiServerFiles";
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
