@@ -88,7 +88,7 @@ namespace ZaldaNo.Udi.Client
         /// ClientToServerConnectionの新しいインスタンスを初期化します。
         /// </summary>
         public ClientToServerConnection()
-            : this(IPAddress.Loopback, 1391, UdiClient.DefaultUdiClientTimeoutSec, null)
+            : this(IPAddress.Loopback, UdiDefinitions.DefaultUdiPortNumber, UdiClient.DefaultUdiClientTimeoutSec, null)
         {
         }
 
@@ -621,7 +621,7 @@ namespace ZaldaNo.Udi.Client
                     return false;
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < UdiDefinitions.NumberOfIndex; i++)
                 {
                     if (receivedMessage.Indexes[i] != this.m_sendingMessage.Indexes[i])
                     {
@@ -771,8 +771,8 @@ namespace ZaldaNo.Udi.Client
                 return false;
             }
 
-            if ((message.ParameterId != 12)
-                && message.JobId > 0 && message.JobId < 1000000 // ジョブ ID の値が 非ゼロ正数で 100万より小さい
+            if ((message.ParameterId != UdiParameterID.TRANS_FILE)
+                && message.JobId > 0 && message.JobId < UdiJobID.DATA_WRITE // ジョブ ID の値が 非ゼロ正数で 100万より小さい
                 && message.ErrorCode == 0)
             {
                 return true;

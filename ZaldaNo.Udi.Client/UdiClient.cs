@@ -152,21 +152,21 @@ namespace ZaldaNo.Udi.Client
             int[] indexes;
             string[] requestDataList;
 
-            parameterId = 2;
+            parameterId = UdiParameterID.FREE_CONST;
             indexes = new int[] { 1, 1, 1, 1, 1, 1 };
             requestDataList = new string[] { "VPS_FREE_CONST://Version" };
 
             SetString(parameterId, indexes, requestDataList);
 
             //// [INPUT]
-            parameterId = 3;
+            parameterId = UdiParameterID.FREE_STRING;
             indexes = new int[] { 1, 1, 1, 1, 1, 1 };
 
             ReadOnlyCollection<string> replyDataList;
             replyDataList = GetString(parameterId, indexes);
 
             //// [INPUT]
-            parameterId = 2;
+            parameterId = UdiParameterID.FREE_CONST;
             indexes = new int[] { 1, 1, 1, 1, 1, 1 };
             requestDataList = new string[] { string.Empty };
 
@@ -195,14 +195,14 @@ namespace ZaldaNo.Udi.Client
 
             // V2.4以降のパラメータ
             //// [INPUT]
-            int parameterId = 2;
+            int parameterId = UdiParameterID.FREE_CONST;
             int[] indexes = new int[] { 1, 1, 1, 1, 1, 1 };
             string[] requestDataList = new string[] { "VPS_FREE_CONST://SetEnableFileDeletionByMappsConfig" };
 
             SetString(parameterId, indexes, requestDataList);
 
             //// [INPUT]
-            parameterId = 5;
+            parameterId = UdiParameterID.FREE_INT;
             indexes = new int[] { 1, 1, 1, 1, 1, 1 };
 
             int[] requestDataInts;
@@ -218,7 +218,7 @@ namespace ZaldaNo.Udi.Client
             SetNumber(parameterId, indexes, requestDataInts);
 
             //// [INPUT]
-            parameterId = 2;
+            parameterId = UdiParameterID.FREE_CONST;
             indexes = new int[] { 1, 1, 1, 1, 1, 1 };
             requestDataList = new string[] { string.Empty };
 
@@ -309,15 +309,15 @@ namespace ZaldaNo.Udi.Client
 
             // UDIパス名の設定
             UdiRawClientMessage requestMessageSetPath = new UdiRawClientMessage(
-                2,
+                UdiParameterID.FREE_CONST,
                 new int[] { 1, 1, 1, 1, 1, 1 },
-                1000000,
+                UdiJobID.DATA_WRITE,
                 Encoding.UTF8.GetBytes(s));
             CheckReplyMessage(m_connection.SendMessage(requestMessageSetPath));
 
             // ディレクトリ情報を読み取る
             UdiRawClientMessage requestMessageReadDirecory = new UdiRawClientMessage(
-                10,
+                UdiParameterID.DIR_READ,
                 new int[] { 1, 1, 1, 1, 1, 1 },
                 0,
                 null);
@@ -349,17 +349,17 @@ namespace ZaldaNo.Udi.Client
 
             // UDIパス名の設定
             UdiRawClientMessage requestMessageSetPath = new UdiRawClientMessage(
-                2,
+                UdiParameterID.FREE_CONST,
                 new int[] { 1, 1, 1, 1, 1, 1 },
-                1000000,
+                UdiJobID.DATA_WRITE,
                 Encoding.UTF8.GetBytes(s));
             CheckReplyMessage(m_connection.SendMessage(requestMessageSetPath));
 
             // ディレクトリを削除する
             UdiRawClientMessage requestMessageDeleteDirectory = new UdiRawClientMessage(
-                16,
+                UdiParameterID.SEND_JOB,
                 new int[] { 1, 1, 1, 1, 1, 1 },
-                1000300,
+                UdiJobID.DIR_DEL,
                 null);
 
             CheckReplyMessage(m_connection.SendMessage(requestMessageDeleteDirectory));
@@ -372,15 +372,15 @@ namespace ZaldaNo.Udi.Client
         {
             // UDIパス名の設定
             UdiRawClientMessage requestMessageSetPath = new UdiRawClientMessage(
-                2,
+                UdiParameterID.FREE_CONST,
                 new int[] { 1, 1, 1, 1, 1, 1 },
-                1000000,
+                UdiJobID.DATA_WRITE,
                 Encoding.UTF8.GetBytes(sourcePathName));
             CheckReplyMessage(m_connection.SendMessage(requestMessageSetPath));
 
             // ファイル受信
             UdiRawClientMessage requestMessageReceiveFile = new UdiRawClientMessage(
-                11,
+                UdiParameterID.RECV_FILE,
                 new int[] { 1, 1, 1, 1, 1, 1 },
                 0,
                 null);
@@ -423,9 +423,9 @@ namespace ZaldaNo.Udi.Client
 
                 // 通信データ生成
                 UdiRawClientMessage requestMessageSetPath = new UdiRawClientMessage(
-                    2,
+                    UdiParameterID.FREE_CONST,
                     new int[] { 1, 1, 1, 1, 1, 1 },
-                    1000000,
+                    UdiJobID.DATA_WRITE,
                     Encoding.UTF8.GetBytes(s.ToString()));
                 CheckReplyMessage(m_connection.SendMessage(requestMessageSetPath));
 
@@ -443,9 +443,9 @@ namespace ZaldaNo.Udi.Client
                     // 送信
                     ArraySegment<byte> seg = new ArraySegment<byte>(buffer, 0, readByte);
                     UdiRawClientMessage requestMessageSendFile = new UdiRawClientMessage(
-                        12,
+                        UdiParameterID.TRANS_FILE,
                         new int[] { 1, 1, 1, 1, 1, 1 },
-                        1000000,
+                        UdiJobID.DATA_WRITE,
                         seg.ToArray());
 
                     CheckReplyMessage(m_connection.SendMessage(requestMessageSendFile));
@@ -470,17 +470,17 @@ namespace ZaldaNo.Udi.Client
 
             // UDIパス名の設定
             UdiRawClientMessage requestMessageSetPath = new UdiRawClientMessage(
-                2,
+                UdiParameterID.FREE_CONST,
                 new int[] { 1, 1, 1, 1, 1, 1 },
-                1000000,
+                UdiJobID.DATA_WRITE,
                 Encoding.UTF8.GetBytes(s));
             CheckReplyMessage(m_connection.SendMessage(requestMessageSetPath));
 
             // 編集用バッファへ転送
             UdiRawClientMessage requestMessageSelectProgram = new UdiRawClientMessage(
-                16,
+                UdiParameterID.SEND_JOB,
                 new int[] { 1, 1, 1, 1, 1, 1 },
-                1000200,
+                UdiJobID.SEL_PROG,
                 null);
 
             CheckReplyMessage(m_connection.SendMessage(requestMessageSelectProgram));
@@ -556,7 +556,7 @@ namespace ZaldaNo.Udi.Client
                 cnt++;
             }
 
-            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, 1000000, dataList);
+            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, UdiJobID.DATA_WRITE, dataList);
 
             CheckReplyMessage(m_connection.SendMessage(message));
         }
@@ -605,7 +605,7 @@ namespace ZaldaNo.Udi.Client
                 cnt++;
             }
 
-            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, 1000000, dataList);
+            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, UdiJobID.DATA_WRITE, dataList);
 
             CheckReplyMessage(m_connection.SendMessage(message));
         }
@@ -650,7 +650,7 @@ namespace ZaldaNo.Udi.Client
                 cnt++;
             }
 
-            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, 1000000, dataList);
+            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, UdiJobID.DATA_WRITE, dataList);
 
             CheckReplyMessage(m_connection.SendMessage(message));
         }
@@ -771,7 +771,7 @@ namespace ZaldaNo.Udi.Client
 
             dataList.AddRange(encoding.GetBytes("\0"));
 
-            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, 1000000, dataList);
+            UdiRawClientMessage message = new UdiRawClientMessage(parameterId, indexes, UdiJobID.DATA_WRITE, dataList);
 
             CheckReplyMessage(m_connection.SendMessage(message));
         }
@@ -780,7 +780,7 @@ namespace ZaldaNo.Udi.Client
         /// <param name="hotLinkId">ホットリンクID</param>
         public void UnregisterHotLink(int hotLinkId)
         {
-            UdiRawClientMessage message = new UdiRawClientMessage(18, new int[6], -hotLinkId, null);
+            UdiRawClientMessage message = new UdiRawClientMessage(UdiParameterID.UNREG_HOT, new int[UdiDefinitions.NumberOfIndex], -hotLinkId, null);
 
             CheckReplyMessage(m_connection.SendUnregisterHotLinkMessage(message));
         }
