@@ -131,7 +131,7 @@ namespace ZaldaNo.Utilities.Sound
         /// </summary>
         public WaveOutPlayer(Window window)
         {
-            SetSynchonizationContext();
+            SetSynchronizationContext();
             PrepareWindowHandle(window);
             UseRealtimeCallback = false;
             AutoReset = true;
@@ -160,7 +160,7 @@ namespace ZaldaNo.Utilities.Sound
 
         public void Play()
         {
-            PostToSynchonizationContextIfNeed(() =>
+            PostToSynchronizationContextIfNeed(() =>
             {
                 lock (m_lock)
                 {
@@ -194,7 +194,7 @@ namespace ZaldaNo.Utilities.Sound
 
         public void Stop()
         {
-            PostToSynchonizationContextIfNeed(() =>
+            PostToSynchronizationContextIfNeed(() =>
             {
                 lock (m_lock)
                 {
@@ -212,7 +212,7 @@ namespace ZaldaNo.Utilities.Sound
 
         public void Reset()
         {
-            PostToSynchonizationContextIfNeed(() =>
+            PostToSynchronizationContextIfNeed(() =>
             {
                 lock (m_lock)
                 {
@@ -228,12 +228,12 @@ namespace ZaldaNo.Utilities.Sound
 
         #region Private methods
 
-        // アプリケーションがCallback関数のコンテキスト(SynchonizationContext)を
+        // アプリケーションがCallback関数のコンテキスト(SynchronizationContext)を
         // 制御する場合に便利なように内部で保持したコンテキストを
         // セットするように対応
         // Callback関数は ThreadPool で動いてしまうので、
         // Callback内で内部コンテキストを更新しても意味がない
-        private void SetSynchonizationContext()
+        private void SetSynchronizationContext()
         {
             if (m_syncContext == null)
             {
@@ -249,7 +249,7 @@ namespace ZaldaNo.Utilities.Sound
             SynchronizationContext.SetSynchronizationContext(m_syncContext);
         }
 
-        private void PostToSynchonizationContextIfNeed(Action action)
+        private void PostToSynchronizationContextIfNeed(Action action)
         {
             if (m_syncContext == null || m_syncContext == SynchronizationContext.Current)
             {
@@ -300,7 +300,7 @@ namespace ZaldaNo.Utilities.Sound
         {
             if (m_hWnd != IntPtr.Zero)
             {
-                HwndSource.FromHwnd(m_hWnd).AddHook(WaveOutCallBack2);
+                HwndSource.FromHwnd(m_hWnd).AddHook(WaveOutWindowMessageHook);
             }
         }
 
@@ -308,7 +308,7 @@ namespace ZaldaNo.Utilities.Sound
         {
             if (m_hWnd != IntPtr.Zero)
             {
-                HwndSource.FromHwnd(m_hWnd).RemoveHook(WaveOutCallBack2);
+                HwndSource.FromHwnd(m_hWnd).RemoveHook(WaveOutWindowMessageHook);
             }
         }
 
@@ -441,7 +441,7 @@ namespace ZaldaNo.Utilities.Sound
         {
             if (uMsg == MM_WOM_DONE)
             {
-                PostToSynchonizationContextIfNeed(() =>
+                PostToSynchronizationContextIfNeed(() =>
                 {
                     lock (m_lock)
                     {
@@ -455,11 +455,11 @@ namespace ZaldaNo.Utilities.Sound
             }
         }
 
-        private IntPtr WaveOutCallBack2(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+        private IntPtr WaveOutWindowMessageHook(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
             if (msg == MM_WOM_DONE && lParam == m_waveHeader)
             {
-                PostToSynchonizationContextIfNeed(() =>
+                PostToSynchronizationContextIfNeed(() =>
                 {
                     lock (m_lock)
                     {

@@ -28,14 +28,14 @@ namespace ZaldaNo.Utilities.Wrapper
                 throw new ArgumentNullException(nameof(array), $"{nameof(array)} != null");
             }
 
-            List<SystemProcess> products = new List<SystemProcess>();
+            List<SystemProcess> processes = new List<SystemProcess>();
 
-            foreach (var product in array)
+            foreach (var process in array)
             {
-                products.Add(new SystemProcess(product));
+                processes.Add(new SystemProcess(process));
             }
 
-            return products.ToArray();
+            return processes.ToArray();
         }
 
         /// <summary>
