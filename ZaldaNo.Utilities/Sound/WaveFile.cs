@@ -192,7 +192,7 @@ namespace ZaldaNo.Utilities.Sound
             var parent = new MmckInfo();
             var current = new MmckInfo();
 
-            handle = NativeMethods.mmioOpen(fileName, ref info, 0);
+            handle = NativeMethods.mmioOpen(fileName, ref info, Mmio.Read);
 
             if (handle.IsInvalid)
             {
