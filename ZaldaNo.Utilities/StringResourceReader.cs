@@ -28,7 +28,7 @@ namespace ZaldaNo.Utilities
             bool inUseComment = false,
             bool throwException = false)
         {
-            this.Initilize(inFilePath, inUseComment, throwException);
+            this.Initialize(inFilePath, inUseComment, throwException);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace ZaldaNo.Utilities
         /// <param name="inFilePath">resxファイルパス。</param>
         /// <param name="inUseComment">コメントを使用するかどうか。通常はfalse。</param>
         /// <param name="throwException">例外をスローするかどうか。通常はfalse。</param>
-        private void Initilize(
+        private void Initialize(
             string inFilePath,
             bool inUseComment = false,
             bool throwException = false)
