@@ -265,20 +265,20 @@ namespace PSchedule
 					if(rs.ReadFirst() == true)
 					{
 						sf = new CScheduleFile();
-						sf.Attach(rs.GetGuid(1), out ErrorNumber, out strError);
-						sf.FileName = rs.GetString(4);                                           // file name
-						sf.CommandName = rs.GetString(5);                                        // command name
-						sf.m_lId = rs.GetInt32(0);                                               // id
-						sf.m_lScheduleId = rs.GetInt32(2);                                       // schedule id
-						int iValue = rs.GetInt32(6);                                             // file status
+						sf.Attach(rs.GetGuid(CScheduleFile.CSF_SCHEDULE_FILE_PXPNODE_GUID), out ErrorNumber, out strError);
+						sf.FileName = rs.GetString(CScheduleFile.CSF_FILE_NAME);                                           // file name
+						sf.CommandName = rs.GetString(CScheduleFile.CSF_COMMAND);                                        // command name
+						sf.m_lId = rs.GetInt32(CScheduleFile.CSF_SCHEDULE_FILE_ID);                                               // id
+						sf.m_lScheduleId = rs.GetInt32(CScheduleFile.CSF_SCHEDULE_ID);                                       // schedule id
+						int iValue = rs.GetInt32(CScheduleFile.CSF_STATUS_CODE);                                             // file status
 						sf.FileStatus = (FileStatusCode) iValue;
-						iValue = rs.GetInt32(7);                                                 // send forever
+						iValue = rs.GetInt32(CScheduleFile.CSF_SEND_FOREVER);                                                 // send forever
 						sf.SendForever = iValue != 0 ? true : false;
-						sf.TotalLoopCount = (ulong) rs.GetInt32(8);                              // total loop count
-						sf.CurrentLoopCount = (ulong) rs.GetInt32(9);                            // current loop count
-						iValue = rs.GetInt32(10);                                                // remove file when completed
+						sf.TotalLoopCount = (ulong) rs.GetInt32(CScheduleFile.CSF_NUM_COPIES);                              // total loop count
+						sf.CurrentLoopCount = (ulong) rs.GetInt32(CScheduleFile.CSF_CUR_COPY);                            // current loop count
+						iValue = rs.GetInt32(CScheduleFile.CSF_REMOVE_WHEN_COMPLETE);                                                // remove file when completed
 						sf.RemoveFileWhenCompleted = iValue != 0 ? true : false;
-						iValue = rs.GetInt32(11);                                                // completed once per request
+						iValue = rs.GetInt32(CScheduleFile.CSF_SEND_ONCE_PER_REQUEST);                                                // completed once per request
 						sf.OncePerRequest = iValue != 0 ? true : false;
 						sf.Ordinal = (ulong) lIndex;
 						sf.Connection = new SqlCeConnection(m_Logon.ConnectionString);
@@ -324,44 +324,44 @@ namespace PSchedule
 						}while(rs.Read() == true);
 					}
 					System.Data.SqlServerCe.SqlCeUpdatableRecord rec = rs.CreateRecord();
-					rec.SetInt32(2, (int)m_lId);                           // schedule id
-					rec.SetGuid(1, value.UniqueGuid);
+					rec.SetInt32(CScheduleFile.CSF_SCHEDULE_ID, (int)m_lId);                           // schedule id
+					rec.SetGuid(CScheduleFile.CSF_SCHEDULE_FILE_PXPNODE_GUID, value.UniqueGuid);
 					if(value.FileName != null)
 					{
-						rec.SetString(4, value.FileName);                         // file name
+						rec.SetString(CScheduleFile.CSF_FILE_NAME, value.FileName);                         // file name
 					}
 					if(value.CommandName != null)
 					{
-						rec.SetString(5, value.CommandName);                         // command name
+						rec.SetString(CScheduleFile.CSF_COMMAND, value.CommandName);                         // command name
 					}
-					rec.SetInt32(6, (int)value.FileStatus);                           // file status
+					rec.SetInt32(CScheduleFile.CSF_STATUS_CODE, (int)value.FileStatus);                           // file status
 					if(value.SendForever == true)
 					{
-						rec.SetInt32(7, 1);
+						rec.SetInt32(CScheduleFile.CSF_SEND_FOREVER, 1);
 					}
 					else
 					{
-						rec.SetInt32(7, 0);
+						rec.SetInt32(CScheduleFile.CSF_SEND_FOREVER, 0);
 					}
-					rec.SetInt32(8, (int)value.TotalLoopCount);                           // total loop count
-					rec.SetInt32(9, (int)value.CurrentLoopCount);                           // current loop count
+					rec.SetInt32(CScheduleFile.CSF_NUM_COPIES, (int)value.TotalLoopCount);                           // total loop count
+					rec.SetInt32(CScheduleFile.CSF_CUR_COPY, (int)value.CurrentLoopCount);                           // current loop count
 					if(value.RemoveFileWhenCompleted == true)
 					{
-						rec.SetInt32(10, 1);
+						rec.SetInt32(CScheduleFile.CSF_REMOVE_WHEN_COMPLETE, 1);
 					}
 					else
 					{
-						rec.SetInt32(10, 0);
+						rec.SetInt32(CScheduleFile.CSF_REMOVE_WHEN_COMPLETE, 0);
 					}
 					if(value.OncePerRequest == true)
 					{
-						rec.SetInt32(11, 1);
+						rec.SetInt32(CScheduleFile.CSF_SEND_ONCE_PER_REQUEST, 1);
 					}
 					else
 					{
-						rec.SetInt32(11, 0);
+						rec.SetInt32(CScheduleFile.CSF_SEND_ONCE_PER_REQUEST, 0);
 					}							
-					rec.SetInt32(12, (int)lIndex);
+					rec.SetInt32(CScheduleFile.CSF_ORDINAL, (int)lIndex);
 					rs.Insert(rec);
 					rs.Close();
 					rs.Dispose();
