@@ -71,12 +71,10 @@ namespace PredatorFolderCompare
         {
             page++;
             MyCursor myCur = new MyCursor(e.Graphics, Font, Brushes.Black);
-            Graphics g;
-            g = e.Graphics;
             float leftMargin = e.MarginBounds.Left;
             float topMargin = e.MarginBounds.Top;
-            float lineHeight = printFont.GetHeight(g) + 2;
-            float linesPerPage = (float)e.MarginBounds.Height / lineHeight - 2;
+            float lineHeight = printFont.GetHeight(e.Graphics) + 2;
+            float linesPerPage = e.MarginBounds.Height / lineHeight - 2;
             float pageWidth = e.MarginBounds.Width;
 
             int printWidthMax = 0;
@@ -87,7 +85,6 @@ namespace PredatorFolderCompare
             }
 
             float pConvertFact = pageWidth / printWidthMax;
-            Brush myBrush = Brushes.Black;
             int line = 0;
             myCur.loc = new Point((int)leftMargin, (int)topMargin);
             myCur.DrawStr(Folder1);
@@ -118,7 +115,6 @@ namespace PredatorFolderCompare
             myCur.loc = new Point((int)leftMargin, e.MarginBounds.Bottom);
             myCur.DrawStr(strPage, HorizontalAlignment.Center, (int)pageWidth);
 
-            Pen myPen = new Pen(myBrush);
             while (rowIndex < m_grid.RowCount)
             {
                 myCur.loc = new Point((int)leftMargin, (int)(line * lineHeight + topMargin));
@@ -228,7 +224,6 @@ namespace PredatorFolderCompare
             }
             public void DrawStr(string str, HorizontalAlignment align, int width)
             {
-                StringFormat fmt = new StringFormat();
                 switch (align)
                 {
                     case HorizontalAlignment.Left:
