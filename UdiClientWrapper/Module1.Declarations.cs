@@ -20,22 +20,22 @@ internal unsafe partial class Module1
     [FixedAddressValueType] internal static uint __scrt_native_dllmain_reason;
     [FixedAddressValueType] internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sa(std.dn* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vd(std.dn* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void xa(std.ef* p0, uint p1, UdiClientWrapper.HeadNumber* p2, UdiClientWrapper.HeadType* p3);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vj(std.ek* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vx(std.ez* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sa(std.WideStringVector* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vd(std.WideStringVector* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void xa(std.HeadVector* p0, uint p1, UdiClientWrapper.HeadNumber* p2, UdiClientWrapper.HeadType* p3);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vj(std.WideStringStream* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vx(std.DoubleVector* p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vu();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vw(std.ef* p0, uint p1);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vv(std.ef* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vw(std.HeadVector* p0, uint p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vv(std.HeadVector* p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wm();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wq();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aec(uint p0, std.bk* p1);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void pr(uint p0, std.bk* p1);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zh(std.dn* p0, uint p1, std.bk* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zi(std.dn* p0, uint p1, std.bk* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern std.bk* zf(std.bk* p0, char* p1, uint p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int ri(std.bk* p0, std.bk* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aec(uint p0, std.WideString* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void pr(uint p0, std.WideString* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zh(std.WideStringVector* p0, uint p1, std.WideString* p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zi(std.WideStringVector* p0, uint p1, std.WideString* p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern std.WideString* zf(std.WideString* p0, char* p1, uint p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int ri(std.WideString* p0, std.WideString* p1);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int _atexit_m(delegate*<void> p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sz();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abu();
@@ -52,15 +52,15 @@ internal unsafe partial class Module1
 
     // The destructor of the Udi object's managed client handle (msclr): managed code, not native.
     [System.Security.SecurityCriticalAttribute()]
-    internal static void ry(msclr.dq* p0)
+    internal static void ry(msclr.UdiClientRoot* p0)
     {
         ResetUdiClient(p0,null);
-        FreeUdiClientHandle((dt*)p0);
+        FreeUdiClientHandle((UdiClientHandle*)p0);
     }
 }
 
-internal struct gh { }
-internal struct dt { }
+internal struct ErrorMessageHandle { }
+internal struct UdiClientHandle { }
 internal struct _GUID { }
 internal struct _EXCEPTION_POINTERS { }
 internal struct __std_exception_data { }
@@ -69,35 +69,35 @@ internal enum __scrt_native_startup_state { uninitialized }
 
 namespace std
 {
-    internal struct bf { }
+    internal struct NarrowString { }
     internal struct bg { }
-    internal struct bk { }
-    internal struct bl { }
+    internal struct WideString { }
+    internal struct WideStringTree { }
     internal struct bm { }
     internal struct bn { }
-    internal struct bo { }
-    internal struct bp { }
+    internal struct WideStreamBuffer { }
+    internal struct WideIos { }
     internal struct bq { }
     internal struct br { }
     internal struct bt { internal struct _Bxty { } }
     internal struct bu { internal struct _Bxty { } }
     internal struct bw { }
-    internal struct bx { }
+    internal struct WideCharAllocator { }
     internal struct ca { }
-    internal struct cb { }
-    internal struct cc { }
-    internal struct cd { }
-    internal struct dn { }
-    internal struct ds { }
-    internal struct ec { }
-    internal struct ef { }
-    internal struct ek { }
-    internal struct ez { }
+    internal struct TreeNode { }
+    internal struct TreeNodeAllocator { }
+    internal struct TreeIterator { }
+    internal struct WideStringVector { }
+    internal struct WideStringAllocator { }
+    internal struct WideStringIterator { }
+    internal struct HeadVector { }
+    internal struct WideStringStream { }
+    internal struct DoubleVector { }
     internal struct fc { }
-    internal struct fd { }
-    internal struct fe { }
-    internal struct ff { }
-    internal struct fg { }
+    internal struct HeadAllocator { }
+    internal struct UdiPointer { }
+    internal struct WideStringBuffer { }
+    internal struct DoubleAllocator { }
     internal struct ft { }
     internal struct ios_base { }
     internal struct _Lockit { }
@@ -108,12 +108,12 @@ namespace std
 
 namespace msclr
 {
-    internal struct dq { }
+    internal struct UdiClientRoot { }
 }
 
 namespace msclr.interop.details
 {
-    internal struct dr { }
+    internal struct CharBuffer { }
 }
 
 namespace b

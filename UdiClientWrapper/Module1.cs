@@ -100,54 +100,54 @@ internal unsafe partial class Module1
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bn* acj( std.bn* p0,int p1 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void ack( std.bo* p0 );
+    internal static extern void ack( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void acl( std.bp* p0 );
+    internal static extern void acl( std.WideIos* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern std.bm* acm( std.bm* p0,std.bo* p1,int p2 );
+    internal static extern std.bm* acm( std.bm* p0,std.WideStreamBuffer* p1,int p2 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acn( std.bo* p0 );
+    internal static extern char* acn( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void aco( std.bo* p0,char* p1,char* p2,char* p3 );
+    internal static extern void aco( std.WideStreamBuffer* p0,char* p1,char* p2,char* p3 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acp( std.bo* p0 );
+    internal static extern char* acp( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void acq( std.bo* p0,char* p1,char* p2,char* p3 );
+    internal static extern void acq( std.WideStreamBuffer* p0,char* p1,char* p2,char* p3 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void acr( std.bo* p0,int p1 );
+    internal static extern void acr( std.WideStreamBuffer* p0,int p1 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acs( std.bo* p0 );
+    internal static extern char* acs( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* act( std.bo* p0 );
+    internal static extern char* act( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acu( std.bo* p0 );
+    internal static extern char* acu( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acv( std.bo* p0 );
+    internal static extern char* acv( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern std.bp* acw( std.bp* p0 );
+    internal static extern std.WideIos* acw( std.WideIos* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)]
-    internal static extern char acx( std.bp* p0 );
+    internal static extern char acx( std.WideIos* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern std.bo* acy( std.bp* p0 );
+    internal static extern std.WideStreamBuffer* acy( std.WideIos* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void acz( std.bp* p0,int p1,[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2 );
+    internal static extern void acz( std.WideIos* p0,int p1,[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.bn* ada( std.bn* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void adb( std.bn* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void aco( std.bo* p0,char* p1,char* p2 );
+    internal static extern void aco( std.WideStreamBuffer* p0,char* p1,char* p2 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* adc( std.bo* p0 );
+    internal static extern char* adc( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern std.bo* ade( std.bo* p0 );
+    internal static extern std.WideStreamBuffer* ade( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern std.bn* adf( std.bp* p0 );
+    internal static extern std.bn* adf( std.WideIos* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern ushort adg( std.bo* p0,[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char p1 );
+    internal static extern ushort adg( std.WideStreamBuffer* p0,[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char p1 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern long adj( std.bo* p0,char* p1,long p2 );
+    internal static extern long adj( std.WideStreamBuffer* p0,char* p1,long p2 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern int mbstowcs_s( uint* p0,char* p1,uint p2,sbyte* p3,uint p4 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -214,7 +214,7 @@ internal unsafe partial class Module1
     }
     internal static void FreeListHead(std.bw* t)
     {
-        DeallocateTreeNode((std.cc*)t,(std.cb*)*((int*)t));
+        DeallocateTreeNode((std.TreeNodeAllocator*)t,(std.TreeNode*)*((int*)t));
     }
     internal static void DestroyTrivial(std.bt._Bxty* t)
     {
@@ -222,15 +222,15 @@ internal unsafe partial class Module1
     internal static void DestroyTrivial(std.bu._Bxty* t)
     {
     }
-    internal static uint StringMaxSize(std.bf* t)
+    internal static uint StringMaxSize(std.NarrowString* t)
     {
         return ~0x80000000;
     }
-    internal static uint StringMaxSize(std.bk* t)
+    internal static uint StringMaxSize(std.WideString* t)
     {
         return 2147483646;
     }
-    internal static char* AllocateChars(std.bx* t,uint _Count)
+    internal static char* AllocateChars(std.WideCharAllocator* t,uint _Count)
     {
         uint _Bytes = _Count << 1;
         void* _Ptr;
@@ -246,12 +246,12 @@ internal unsafe partial class Module1
 
         return ((char*)_Ptr);
     }
-    internal static std.cd* ConstructTreeIterator(std.cd* t,std.cb* _Pnode,std.ca* _Plist)
+    internal static std.TreeIterator* ConstructTreeIterator(std.TreeIterator* t,std.TreeNode* _Pnode,std.ca* _Plist)
     {
         *(int*)t = (int)_Pnode;
         return t;
     }
-    internal static std.cb* AllocateTreeNodes(std.cc* t,uint _Count)
+    internal static std.TreeNode* AllocateTreeNodes(std.TreeNodeAllocator* t,uint _Count)
     {
         uint _Bytes = _Count * 44;
         void* _Ptr;
@@ -265,9 +265,9 @@ internal unsafe partial class Module1
         else
             _Ptr = null;
 
-        return ((std.cb*)_Ptr);
+        return ((std.TreeNode*)_Ptr);
     }
-    internal static void DeallocateTreeNode(std.cc* _Al,std.cb* _Ptr)
+    internal static void DeallocateTreeNode(std.TreeNodeAllocator* _Al,std.TreeNode* _Ptr)
     {
         delete(( void* )_Ptr,44);
     }
@@ -300,27 +300,27 @@ internal unsafe partial class Module1
 
         return null;
     }
-    internal static std.cb* LowerBound(std.bl* t,std.bk* _Keyval)
+    internal static std.TreeNode* LowerBound(std.WideStringTree* t,std.WideString* _Keyval)
     {
-        std.cb*  _Pnode = (std.cb*)*(int*)t;
-        std.cb*  _Trynode = (std.cb*)*((int*)_Pnode + 1);
+        std.TreeNode*  _Pnode = (std.TreeNode*)*(int*)t;
+        std.TreeNode*  _Trynode = (std.TreeNode*)*((int*)_Pnode + 1);
 
         while (*((sbyte*)_Trynode + 13) == 0)
         {
-            if (ri((std.bk*)((int*)_Trynode + 4),_Keyval) < 0)
-                _Trynode = (std.cb*)*((int*)_Trynode + 2);
+            if (ri((std.WideString*)((int*)_Trynode + 4),_Keyval) < 0)
+                _Trynode = (std.TreeNode*)*((int*)_Trynode + 2);
             else
             {
                 _Pnode = _Trynode;
-                _Trynode = (std.cb*)*(int*)_Trynode;
+                _Trynode = (std.TreeNode*)*(int*)_Trynode;
             }
         }
 
         return (_Pnode);
     }
-    internal static void FreeTreeNode(std.bw* t,std.cb* _Pnode)
+    internal static void FreeTreeNode(std.bw* t,std.TreeNode* _Pnode)
     {
-        DeallocateTreeNode((std.cc*)t,_Pnode);
+        DeallocateTreeNode((std.TreeNodeAllocator*)t,_Pnode);
     }
     internal static int CompareChars(char* _First1,char* _First2,uint _Count)
     {
@@ -346,11 +346,11 @@ internal unsafe partial class Module1
 
         return ( 0);
     }
-    internal static void DestroyStringVector(std.dn* t)
+    internal static void DestroyStringVector(std.WideStringVector* t)
     {
         sa(t);
     }
-    internal static std.dn* MoveAssignStringVector(std.dn* t,std.dn* _Right)
+    internal static std.WideStringVector* MoveAssignStringVector(std.WideStringVector* t,std.WideStringVector* _Right)
     {
         if (t != _Right)
         {
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
 
         return (t);
     }
-    internal static std.dn* MoveConstructStringVector(std.dn* t,std.dn* _Right)
+    internal static std.WideStringVector* MoveConstructStringVector(std.WideStringVector* t,std.WideStringVector* _Right)
     {
         *(int*)t = *(int*)_Right;
         *((int*)t + 1) = *((int*)_Right + 1);
@@ -375,25 +375,25 @@ internal unsafe partial class Module1
         *((int*)_Right + 2) = 0;
         return (t);
     }
-    internal static void ReleaseMarshalBuffer(msclr.interop.details.dr* t)
+    internal static void ReleaseMarshalBuffer(msclr.interop.details.CharBuffer* t)
     {
         abz((void*)*((int*)t));
     }
     [System.Security.SecuritySafeCriticalAttribute()]
-    internal static ZaldaNo.Udi.Client.UdiClient GetUdiClient(dt* t)
+    internal static ZaldaNo.Udi.Client.UdiClient GetUdiClient(UdiClientHandle* t)
     {
         return (ZaldaNo.Udi.Client.UdiClient)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*((int*)t))).Target;
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static void FreeUdiClientHandle(dt* t)
+    internal static void FreeUdiClientHandle(UdiClientHandle* t)
     {
         System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*((int*)t))).Free();
         *((int*)t) = 0;
     }
     internal static void DestroyClientIf(UdiClientWrapper.CUdiClientIf* t)
     {
-        vd((std.dn*)((int*)t + 1));
+        vd((std.WideStringVector*)((int*)t + 1));
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsReady(UdiClientWrapper.CUdiClientIf* t)
@@ -420,9 +420,9 @@ internal unsafe partial class Module1
         UdiClientWrapper.Udi* p = (UdiClientWrapper.Udi*)*((int*)t);
         ZaldaNo.Udi.Client.UdiClient client;
         client = new ZaldaNo.Udi.Client.UdiClient(addr,portNo,*((int*)t + 18),*((int*)t + 17),true,(System.Action)null);
-        ResetUdiClient((msclr.dq*)p,client);
+        ResetUdiClient((msclr.UdiClientRoot*)p,client);
     }
-    internal static void EmplaceHead(std.ef* t,UdiClientWrapper.HeadNumber* headNumber,UdiClientWrapper.HeadType* headType)
+    internal static void EmplaceHead(std.HeadVector* t,UdiClientWrapper.HeadNumber* headNumber,UdiClientWrapper.HeadType* headType)
     {
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
@@ -509,53 +509,53 @@ internal unsafe partial class Module1
     internal static void DestroyTrivial(UdiClientWrapper.u.__l2.el*  __formal)
     {
     }
-    internal static void DestroyStringStream(std.ek* t)
+    internal static void DestroyStringStream(std.WideStringStream* t)
     {
-        std.ek* p1 = (std.ek*)((byte*)t + 104);
-        vj((std.ek*)p1);
-        acl((std.bp*)p1);
+        std.WideStringStream* p1 = (std.WideStringStream*)((byte*)t + 104);
+        vj((std.WideStringStream*)p1);
+        acl((std.WideIos*)p1);
     }
     internal static void DestroyLambdaVector(UdiClientWrapper.y.__l2.fa* t)
     {
-        vx((std.ez*)((int*)t + 4));
+        vx((std.DoubleVector*)((int*)t + 4));
     }
-    internal static std.fd* GetHeadAllocator(std.fc* t)
+    internal static std.HeadAllocator* GetHeadAllocator(std.fc* t)
     {
-        return (std.fd*)t;
+        return (std.HeadAllocator*)t;
     }
-    internal static void ReserveHeads(std.ef* t,uint _Newcapacity)
+    internal static void ReserveHeads(std.HeadVector* t,uint _Newcapacity)
     {
         if (_Newcapacity > ( uint)((*((int*)t + 2) - *(int*)t) >> 3))
         {
             if (_Newcapacity > 0x1FFFFFFF)
                 vu();
 
-            vw((std.ef*)t,_Newcapacity);
+            vw((std.HeadVector*)t,_Newcapacity);
         }
     }
-    internal static void DestroyHeadVector(std.ef* t)
+    internal static void DestroyHeadVector(std.HeadVector* t)
     {
-        vv((std.ef*)t);
+        vv((std.HeadVector*)t);
     }
-    internal static void DestroyUdiPointer(std.fe* t)
+    internal static void DestroyUdiPointer(std.UdiPointer* t)
     {
         UdiClientWrapper.Udi* p = (UdiClientWrapper.Udi*)*(int*)t;
 
         if (p != null)
         {
-            ry((msclr.dq*)p);
+            ry((msclr.UdiClientRoot*)p);
             delete(( void* )p,8);
         }
     }
-    internal static void DestroyDoubleVector(std.ez* t)
+    internal static void DestroyDoubleVector(std.DoubleVector* t)
     {
-        vx((std.ez*)t);
+        vx((std.DoubleVector*)t);
     }
-    internal static std.ez* MoveAssignDoubleVector(std.ez* t,std.ez* _Right)
+    internal static std.DoubleVector* MoveAssignDoubleVector(std.DoubleVector* t,std.DoubleVector* _Right)
     {
         if (t != _Right)
         {
-            vx((std.ez*)t);
+            vx((std.DoubleVector*)t);
             *(int*)t = *(int*)_Right;
             *((int*)t + 1) = *((int*)_Right + 1);
             *((int*)t + 2) = *((int*)_Right + 2);
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
 
         return (t);
     }
-    internal static uint FindInString(std.bk* t,char* _Ptr,uint _Off)
+    internal static uint FindInString(std.WideString* t,char* _Ptr,uint _Off)
     {
         char*  _Ptr2 = _Ptr;
         while (*_Ptr2 != 0)
@@ -579,7 +579,7 @@ internal unsafe partial class Module1
 
         return FindChars(_Myptr,(uint)*((int*)t + 4),_Off,_Ptr,_Newsize);
     }
-    internal static char* StringData(std.bk* t)
+    internal static char* StringData(std.WideString* t)
     {
         char*  _Ptr = (char*)t;
         if (8 <= (uint)*((int*)t + 5))
@@ -587,7 +587,7 @@ internal unsafe partial class Module1
 
         return (_Ptr);
     }
-    internal static std.ec* StringEnd(std.bk* t,std.ec* _Next)
+    internal static std.WideStringIterator* StringEnd(std.WideString* t,std.WideStringIterator* _Next)
     {
         char*  _Ptr = (char*)t;
         if (8 <= (uint)*((int*)t + 5))
@@ -597,7 +597,7 @@ internal unsafe partial class Module1
 
         return (_Next);
     }
-    internal static std.ec* StringBegin(std.bk* t,std.ec* _Next)
+    internal static std.WideStringIterator* StringBegin(std.WideString* t,std.WideStringIterator* _Next)
     {
         char*  _Ptr = (char*)t;
         if (8 <= (uint)*((int*)t + 5))
@@ -606,16 +606,16 @@ internal unsafe partial class Module1
         *(int*)_Next = (int)_Ptr;
         return (_Next);
     }
-    internal static ushort PutBackChar(std.ff* t,ushort _Meta)
+    internal static ushort PutBackChar(std.WideStringBuffer* t,ushort _Meta)
     {
-        char*  _Pnext = acu((std.bo*)t);
-        if (_Pnext != null && _Pnext > acv((std.bo*)t))
+        char*  _Pnext = acu((std.WideStreamBuffer*)t);
+        if (_Pnext != null && _Pnext > acv((std.WideStreamBuffer*)t))
         {
             if (_Meta == 0xFFFF || _Meta == *((ushort*)_Pnext - 1) || (*((int*)t + 15) & 2) == 0)
             {
-                acr((std.bo*)t,-1);
+                acr((std.WideStreamBuffer*)t,-1);
                 if (_Meta != 0xFFFF)
-                    *(ushort*)acu((std.bo*)t) = _Meta;
+                    *(ushort*)acu((std.WideStreamBuffer*)t) = _Meta;
 
                 return _Meta == 0xFFFF ? (ushort)0 : _Meta;
             }
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
         return ((ushort)65535);
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool BuyDoubles(std.ez* t,uint _Newcapacity)
+    internal static bool BuyDoubles(std.DoubleVector* t,uint _Newcapacity)
     {
         *(int*)t = 0;
         *((int*)t + 1) = 0;
@@ -635,7 +635,7 @@ internal unsafe partial class Module1
         if (_Newcapacity > 0x1FFFFFFF)
             wm();
 
-        double*  _Ptr = AllocateDoubles((std.fg*)t,_Newcapacity);
+        double*  _Ptr = AllocateDoubles((std.DoubleAllocator*)t,_Newcapacity);
 
         *(int*)t = (int)_Ptr;
         *((int*)t + 1) = (int)_Ptr;
@@ -644,7 +644,7 @@ internal unsafe partial class Module1
         return (true);
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool BuyStrings(std.dn* t,uint _Newcapacity)
+    internal static bool BuyStrings(std.WideStringVector* t,uint _Newcapacity)
     {
         *(int*)t = 0;
         *((int*)t + 1) = 0;
@@ -655,7 +655,7 @@ internal unsafe partial class Module1
         if (_Newcapacity > 178956970)
             wq();
 
-        std.bk*  _Ptr = AllocateStrings((std.ds*)t,_Newcapacity);
+        std.WideString*  _Ptr = AllocateStrings((std.WideStringAllocator*)t,_Newcapacity);
 
         *(int*)t = (int)_Ptr;
         *((int*)t + 1) = (int)_Ptr;
@@ -663,7 +663,7 @@ internal unsafe partial class Module1
 
         return (true);
     }
-    internal static void SetNarrowSize(std.bf* t,uint _Newsize)
+    internal static void SetNarrowSize(std.NarrowString* t,uint _Newsize)
     {
         *((int*)t + 4) = (int)_Newsize;
         sbyte*  _Ptr = (sbyte*)t;
@@ -672,10 +672,10 @@ internal unsafe partial class Module1
 
         *(_Ptr + (int)_Newsize) = 0;
     }
-    internal static void DestroyRange(std.ef* t,UdiClientWrapper.UdiHead* _First,UdiClientWrapper.UdiHead* _Last)
+    internal static void DestroyRange(std.HeadVector* t,UdiClientWrapper.UdiHead* _First,UdiClientWrapper.UdiHead* _Last)
     {
     }
-    internal static UdiClientWrapper.UdiHead* AllocateHeads(std.fd* t,uint _Count)
+    internal static UdiClientWrapper.UdiHead* AllocateHeads(std.HeadAllocator* t,uint _Count)
     {
         uint _Bytes = _Count << 3;
         void* _Ptr;
@@ -691,25 +691,25 @@ internal unsafe partial class Module1
 
         return ((UdiClientWrapper.UdiHead*)_Ptr);
     }
-    internal static void ResetUdiClient(msclr.dq* t,ZaldaNo.Udi.Client.UdiClient _new_ptr)
+    internal static void ResetUdiClient(msclr.UdiClientRoot* t,ZaldaNo.Udi.Client.UdiClient _new_ptr)
     {
-        if ((object)GetUdiClient((dt*)t) != (object)_new_ptr)
+        if ((object)GetUdiClient((UdiClientHandle*)t) != (object)_new_ptr)
         {
-            if (GetUdiClient((dt*)t) != null)
+            if (GetUdiClient((UdiClientHandle*)t) != null)
             {
                 System.IDisposable _UInterface;
-                _UInterface = GetUdiClient((dt*)t);
+                _UInterface = GetUdiClient((UdiClientHandle*)t);
                 if (_UInterface != null)
                     _UInterface.Dispose();
             }
 
-            SetUdiClient((dt*)t,_new_ptr);
+            SetUdiClient((UdiClientHandle*)t,_new_ptr);
         }
     }
-    internal static void DestroyRange(std.ez* t,double* _First,double* _Last)
+    internal static void DestroyRange(std.DoubleVector* t,double* _First,double* _Last)
     {
     }
-    internal static double* AllocateDoubles(std.fg* t,uint _Count)
+    internal static double* AllocateDoubles(std.DoubleAllocator* t,uint _Count)
     {
         uint _Bytes = _Count << 3;
         void* _Ptr;
@@ -725,7 +725,7 @@ internal unsafe partial class Module1
 
         return ((double*)_Ptr);
     }
-    internal static std.bk* AllocateStrings(std.ds* t,uint _Count)
+    internal static std.WideString* AllocateStrings(std.WideStringAllocator* t,uint _Count)
     {
         uint _Bytes = _Count * 24;
         void* _Ptr;
@@ -739,7 +739,7 @@ internal unsafe partial class Module1
         else
             _Ptr = null;
 
-        return ((std.bk*)_Ptr);
+        return ((std.WideString*)_Ptr);
     }
     internal static int TranslateMode(int _Mode)
     {
@@ -761,7 +761,7 @@ internal unsafe partial class Module1
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static dt* SetUdiClient(dt* t,ZaldaNo.Udi.Client.UdiClient _val)
+    internal static UdiClientHandle* SetUdiClient(UdiClientHandle* t,ZaldaNo.Udi.Client.UdiClient _val)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*((int*)t)));
         handle.Target = _val;
@@ -770,7 +770,7 @@ internal unsafe partial class Module1
     internal static void DestroyTrivial(UdiClientWrapper.i.__l2.fh*  __formal)
     {
     }
-    internal static void ConstructHead(std.fd*  __formal,UdiClientWrapper.UdiHead* _Ptr,UdiClientWrapper.HeadNumber* headNumber,UdiClientWrapper.HeadType* headType)
+    internal static void ConstructHead(std.HeadAllocator*  __formal,UdiClientWrapper.UdiHead* _Ptr,UdiClientWrapper.HeadNumber* headNumber,UdiClientWrapper.HeadType* headType)
     {
         ConstructUdiHead(_Ptr,*headNumber,*headType);
     }
@@ -840,7 +840,7 @@ internal unsafe partial class Module1
 
         return (uint.MaxValue);
     }
-    internal static uint CalculateHeadGrowth(std.ef* t,uint _Newsize)
+    internal static uint CalculateHeadGrowth(std.HeadVector* t,uint _Newsize)
     {
         uint _Size = ( uint)((*((int*)t + 2) - *(int*)t) >> 3);
 
@@ -854,7 +854,7 @@ internal unsafe partial class Module1
         return (( _Geometric < _Newsize) ? ( _Newsize) : ( _Geometric));
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool StringEquals(std.bk* t,char* _Ptr)
+    internal static bool StringEquals(std.WideString* t,char* _Ptr)
     {
         char*  _Ptr2 = _Ptr;
         while (*_Ptr2 != 0)
@@ -870,7 +870,7 @@ internal unsafe partial class Module1
         return ((int)_Mysize == _Newsize && CompareChars(_Myptr,_Ptr,_Mysize) == 0);
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool StringEquals(std.bk* t,std.bk* _Right)
+    internal static bool StringEquals(std.WideString* t,std.WideString* _Right)
     {
         char*  _Ptr = (char*)_Right;
         if (8 <= (uint)*((int*)_Right + 5))
@@ -896,7 +896,7 @@ internal unsafe partial class Module1
         } while (_UVal2 != 0);
         return ( _RNext);
     }
-    internal static double* UninitializedMoveDoubles(double* _First,double* _Last,double* _Dest,std.fg* _Al)
+    internal static double* UninitializedMoveDoubles(double* _First,double* _Last,double* _Dest,std.DoubleAllocator* _Al)
     {
         uint _Count = (uint)((byte*)_Last - (byte*)_First);
         memmove(( void*)_Dest,( void*)_First,_Count);
@@ -911,37 +911,37 @@ internal unsafe partial class Module1
         memmove(( void*)_Dest,( void*)_First,_Count);
         return (( double*)((byte*)_Dest + _Count));
     }
-    internal static void EmplaceStringMove(std.dn* t,std.bk* _Src)
+    internal static void EmplaceStringMove(std.WideStringVector* t,std.WideString* _Src)
     {
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
         {
-            aec(last,(std.bk*)_Src);
+            aec(last,(std.WideString*)_Src);
             *((int*)t + 1) += 24;
         }
         else
-            zh((std.dn*)t,last,(std.bk*)_Src);
+            zh((std.WideStringVector*)t,last,(std.WideString*)_Src);
     }
-    internal static void EmplaceStringCopy(std.dn* t,std.bk* _Src)
+    internal static void EmplaceStringCopy(std.WideStringVector* t,std.WideString* _Src)
     {
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
         {
-            pr(last,(std.bk*)_Src);
+            pr(last,(std.WideString*)_Src);
             *((int*)t + 1) += 24;
         }
         else
-            zi((std.dn*)t,last,(std.bk*)_Src);
+            zi((std.WideStringVector*)t,last,(std.WideString*)_Src);
     }
-    internal static std.bk* AssignString(std.bk* t,std.bk* _Right)
+    internal static std.WideString* AssignString(std.WideString* t,std.WideString* _Right)
     {
         char*  _Ptr = (char*)_Right;
         if (8 <= (uint)*((int*)_Right + 5))
             _Ptr = (char*)*(int*)_Right;
 
-        return (zf((std.bk*)t,(char*)_Ptr,(uint)*((int*)_Right + 4)));
+        return (zf((std.WideString*)t,(char*)_Ptr,(uint)*((int*)_Right + 4)));
     }
-    internal static uint CalculateDoubleGrowth(std.ez* t,uint _Newsize)
+    internal static uint CalculateDoubleGrowth(std.DoubleVector* t,uint _Newsize)
     {
         uint _Size = ( uint)((*((int*)t + 2) - *(int*)t) >> 3);
 
@@ -954,11 +954,11 @@ internal unsafe partial class Module1
 
         return (( _Geometric < _Newsize) ? ( _Newsize) : ( _Geometric));
     }
-    internal static void MoveDoubleRange(std.ez* t,double* _First,double* _Last,double* _Dest)
+    internal static void MoveDoubleRange(std.DoubleVector* t,double* _First,double* _Last,double* _Dest)
     {
-        UninitializedCopyDoubles((double*)_First,(double*)_Last,(double*)_Dest,(std.fg*)t);
+        UninitializedCopyDoubles((double*)_First,(double*)_Last,(double*)_Dest,(std.DoubleAllocator*)t);
     }
-    internal static uint CalculateStringGrowth(std.dn* t,uint _Newsize)
+    internal static uint CalculateStringGrowth(std.WideStringVector* t,uint _Newsize)
     {
         uint _Size = ( uint)(( int)(*((int*)t + 2) - *(int*)t) / 24);
 
@@ -971,7 +971,7 @@ internal unsafe partial class Module1
 
         return (( _Geometric < _Newsize) ? ( _Newsize) : ( _Geometric));
     }
-    internal static double* UninitializedCopyDoubles(double* _First,double* _Last,double* _Dest,std.fg* _Al)
+    internal static double* UninitializedCopyDoubles(double* _First,double* _Last,double* _Dest,std.DoubleAllocator* _Al)
     {
         uint _Count = (uint)((byte*)_Last - (byte*)_First);
         memmove(( void*)_Dest,( void*)_First,_Count);
@@ -1064,14 +1064,14 @@ internal unsafe partial class Module1
     [System.Security.SecuritySafeCriticalAttribute()]
     internal static void InitializeDefaultAppDomain(b.LanguageSupport* t)
     {
-        SetErrorMessage((gh*)t,"The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetErrorMessage((ErrorMessageHandle*)t,"The C++ module failed to load while attempting to initialize the default appdomain.\n");
         aad();
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static void RegisterUnloadEvents(b.LanguageSupport* t)
     {
-        SetErrorMessage((gh*)t,"The C++ module failed to load during registration for the unload events.\n");
+        SetErrorMessage((ErrorMessageHandle*)t,"The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
     }
     [System.Security.SecurityCriticalAttribute()]
@@ -1133,13 +1133,13 @@ internal unsafe partial class Module1
     [System.Security.SecurityCriticalAttribute()]
     internal static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* t)
     {
-        AllocErrorMessage((gh*)t);
+        AllocErrorMessage((ErrorMessageHandle*)t);
         return (t);
     }
     [System.Security.SecurityCriticalAttribute()]
     internal static void DestroyLanguageSupport(b.LanguageSupport* t)
     {
-        FreeErrorMessage((gh*)t);
+        FreeErrorMessage((ErrorMessageHandle*)t);
     }
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -1151,7 +1151,7 @@ internal unsafe partial class Module1
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetErrorMessage((gh*)t,"The C++ module failed to load.\n");
+            SetErrorMessage((ErrorMessageHandle*)t,"The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -1168,24 +1168,24 @@ internal unsafe partial class Module1
             if (_Incr)
                 Cleanup((b.LanguageSupport*)t,ex);
 
-            ThrowModuleLoadException(GetErrorMessage((gh*)t),ex);
+            ThrowModuleLoadException(GetErrorMessage((ErrorMessageHandle*)t),ex);
         }
         catch
         {
             if (_Incr)
                 Cleanup((b.LanguageSupport*)t,null);
 
-            ThrowModuleLoadException(GetErrorMessage((gh*)t),(System.Exception)null);
+            ThrowModuleLoadException(GetErrorMessage((ErrorMessageHandle*)t),(System.Exception)null);
         }
     }
     [System.Security.SecuritySafeCriticalAttribute()]
-    internal static string GetErrorMessage(gh* t)
+    internal static string GetErrorMessage(ErrorMessageHandle* t)
     {
         return (string)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*((int*)t))).Target;
     }
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Security.SecurityCriticalAttribute()]
-    internal static gh* SetErrorMessage(gh* t,string _val)
+    internal static ErrorMessageHandle* SetErrorMessage(ErrorMessageHandle* t,string _val)
     {
         System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*((int*)t)));
         handle.Target = _val;
@@ -1193,14 +1193,14 @@ internal unsafe partial class Module1
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static void FreeErrorMessage(gh* t)
+    internal static void FreeErrorMessage(ErrorMessageHandle* t)
     {
         System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*((int*)t))).Free();
         *((int*)t) = 0;
     }
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Security.SecuritySafeCriticalAttribute()]
-    internal static gh* AllocErrorMessage(gh* t)
+    internal static ErrorMessageHandle* AllocErrorMessage(ErrorMessageHandle* t)
     {
         System.IntPtr p;
         p = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);

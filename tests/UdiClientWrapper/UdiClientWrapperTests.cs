@@ -57,7 +57,7 @@ namespace Program.Tests.UdiClientWrapper
         private static void Emplace(CUdiClientIf* t, int number, HeadType type)
         {
             var headNumber = (HeadNumber)number;
-            Module1.EmplaceHead((std.ef*)((byte*)t + 44), &headNumber, &type);
+            Module1.EmplaceHead((std.HeadVector*)((byte*)t + 44), &headNumber, &type);
         }
 
         [Fact]
@@ -125,13 +125,13 @@ namespace Program.Tests.UdiClientWrapper
                 Assert.NotSame(first, second);
                 Assert.Equal(2.5f, second.GetUdiVersion());
                 Assert.Throws<NullReferenceException>(() => first.GetNumber(1, new[] { 1, 1, 1, 1, 1, 1 }));
-                Module1.ry((msclr.dq*)slot);
+                Module1.ry((msclr.UdiClientRoot*)slot);
                 Assert.Throws<NullReferenceException>(() => second.GetNumber(1, new[] { 1, 1, 1, 1, 1, 1 }));
                 Assert.Equal(0, *(int*)slot);
             }
         }
 
-        private std.bk* WideString(byte* at, string text, char* heap)
+        private std.WideString* WideString(byte* at, string text, char* heap)
         {
             char* chars = (char*)at;
             if (text.Length >= 8)
@@ -144,7 +144,7 @@ namespace Program.Tests.UdiClientWrapper
             chars[text.Length] = '\0';
             *(int*)(at + 16) = text.Length;
             *(int*)(at + 20) = text.Length < 8 ? 7 : text.Length;
-            return (std.bk*)at;
+            return (std.WideString*)at;
         }
 
         [Fact]
@@ -160,8 +160,8 @@ namespace Program.Tests.UdiClientWrapper
                 Assert.Equal(1, Module1.CompareChars(needle, other, 3));
                 Assert.Equal(-1, Module1.CompareChars(other, needle, 3));
 
-                std.bk* small = WideString(low + 512, "abc", null);
-                std.bk* large = WideString(low + 544, "abcabd-long", (char*)(low + 1024));
+                std.WideString* small = WideString(low + 512, "abc", null);
+                std.WideString* large = WideString(low + 544, "abcabd-long", (char*)(low + 1024));
                 Assert.True(Module1.StringEquals(small, other));
                 Assert.False(Module1.StringEquals(small, needle));
                 Assert.True(Module1.StringEquals(large, WideString(low + 576, "abcabd-long", (char*)(low + 1100))));
