@@ -13,29 +13,29 @@ internal unsafe partial class Module1
     [FixedAddressValueType] internal static bool ny;
     [FixedAddressValueType] internal static bool oe;
     [FixedAddressValueType] internal static int ob;
-    [FixedAddressValueType] internal static uint ou;
-    [FixedAddressValueType] internal static delegate*<void>* ot;
-    [FixedAddressValueType] internal static delegate*<void>* ox;
-    [FixedAddressValueType] internal static std._Fac_node* pa;
+    [FixedAddressValueType] internal static uint __exit_list_size;
+    [FixedAddressValueType] internal static delegate*<void>* __onexitbegin_m;
+    [FixedAddressValueType] internal static delegate*<void>* __onexitend_m;
+    [FixedAddressValueType] internal static std._Fac_node* facetList;
     [FixedAddressValueType] internal static uint __scrt_native_dllmain_reason;
     [FixedAddressValueType] internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sa(std.WideStringVector* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void TidyWideStringVector(std.WideStringVector* p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vd(std.WideStringVector* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void xa(std.HeadVector* p0, uint p1, UdiClientWrapper.HeadNumber* p2, UdiClientWrapper.HeadType* p3);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ReallocateAndEmplaceHead(std.HeadVector* p0, uint p1, UdiClientWrapper.HeadNumber* p2, UdiClientWrapper.HeadType* p3);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vj(std.WideStringStream* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vx(std.DoubleVector* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vu();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vw(std.HeadVector* p0, uint p1);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void vv(std.HeadVector* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wm();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void wq();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aec(uint p0, std.WideString* p1);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void pr(uint p0, std.WideString* p1);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zh(std.WideStringVector* p0, uint p1, std.WideString* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void zi(std.WideStringVector* p0, uint p1, std.WideString* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern std.WideString* zf(std.WideString* p0, char* p1, uint p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int ri(std.WideString* p0, std.WideString* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void TidyDoubleVector(std.DoubleVector* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ThrowHeadVectorTooLong();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ReallocateHeads(std.HeadVector* p0, uint p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void TidyHeadVector(std.HeadVector* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ThrowDoubleVectorTooLong();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ThrowWideStringVectorTooLong();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void MoveConstructWideString(uint p0, std.WideString* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void CopyConstructWideString(uint p0, std.WideString* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ReallocateAndEmplaceWideStringMove(std.WideStringVector* p0, uint p1, std.WideString* p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void ReallocateAndEmplaceWideStringCopy(std.WideStringVector* p0, uint p1, std.WideString* p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern std.WideString* AssignWideChars(std.WideString* p0, char* p1, uint p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int CompareWideStrings(std.WideString* p0, std.WideString* p1);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern int _atexit_m(delegate*<void> p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void sz();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abu();
@@ -46,13 +46,13 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aau();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _app_exit_callback();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _exit_callback();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abh(object p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object abi();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void abj();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void StoreLockObject(object p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object LoadLockObject();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void FreeLockObject();
 
     // The destructor of the Udi object's managed client handle (msclr): managed code, not native.
     [System.Security.SecurityCriticalAttribute()]
-    internal static void ry(msclr.UdiClientRoot* p0)
+    internal static void DestroyUdiClientRoot(msclr.UdiClientRoot* p0)
     {
         ResetUdiClient(p0,null);
         FreeUdiClientHandle((UdiClientHandle*)p0);

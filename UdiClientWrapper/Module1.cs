@@ -114,15 +114,15 @@ internal unsafe partial class Module1
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern void acq( std.WideStreamBuffer* p0,char* p1,char* p2,char* p3 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern void acr( std.WideStreamBuffer* p0,int p1 );
+    internal static extern void BumpReadPosition( std.WideStreamBuffer* p0,int p1 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* acs( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern char* act( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acu( std.WideStreamBuffer* p0 );
+    internal static extern char* ReadPosition( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    internal static extern char* acv( std.WideStreamBuffer* p0 );
+    internal static extern char* ReadStart( std.WideStreamBuffer* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal static extern std.WideIos* acw( std.WideIos* p0 );
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
 
         while (*((sbyte*)_Trynode + 13) == 0)
         {
-            if (ri((std.WideString*)((int*)_Trynode + 4),_Keyval) < 0)
+            if (CompareWideStrings((std.WideString*)((int*)_Trynode + 4),_Keyval) < 0)
                 _Trynode = (std.TreeNode*)*((int*)_Trynode + 2);
             else
             {
@@ -348,13 +348,13 @@ internal unsafe partial class Module1
     }
     internal static void DestroyStringVector(std.WideStringVector* t)
     {
-        sa(t);
+        TidyWideStringVector(t);
     }
     internal static std.WideStringVector* MoveAssignStringVector(std.WideStringVector* t,std.WideStringVector* _Right)
     {
         if (t != _Right)
         {
-            sa(t);
+            TidyWideStringVector(t);
             *(int*)t = *(int*)_Right;
             *((int*)t + 1) = *((int*)_Right + 1);
             *((int*)t + 2) = *((int*)_Right + 2);
@@ -431,7 +431,7 @@ internal unsafe partial class Module1
             *((int*)t + 1) += 8;
         }
         else
-            xa(t,last,headNumber,headType);
+            ReallocateAndEmplaceHead(t,last,headNumber,headType);
     }
     internal static uint CountHeads(UdiClientWrapper.CUdiClientIf* t)
     {
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
     }
     internal static void DestroyLambdaVector(UdiClientWrapper.y.__l2.fa* t)
     {
-        vx((std.DoubleVector*)((int*)t + 4));
+        TidyDoubleVector((std.DoubleVector*)((int*)t + 4));
     }
     internal static std.HeadAllocator* GetHeadAllocator(std.fc* t)
     {
@@ -528,14 +528,14 @@ internal unsafe partial class Module1
         if (_Newcapacity > ( uint)((*((int*)t + 2) - *(int*)t) >> 3))
         {
             if (_Newcapacity > 0x1FFFFFFF)
-                vu();
+                ThrowHeadVectorTooLong();
 
-            vw((std.HeadVector*)t,_Newcapacity);
+            ReallocateHeads((std.HeadVector*)t,_Newcapacity);
         }
     }
     internal static void DestroyHeadVector(std.HeadVector* t)
     {
-        vv((std.HeadVector*)t);
+        TidyHeadVector((std.HeadVector*)t);
     }
     internal static void DestroyUdiPointer(std.UdiPointer* t)
     {
@@ -543,19 +543,19 @@ internal unsafe partial class Module1
 
         if (p != null)
         {
-            ry((msclr.UdiClientRoot*)p);
+            DestroyUdiClientRoot((msclr.UdiClientRoot*)p);
             delete(( void* )p,8);
         }
     }
     internal static void DestroyDoubleVector(std.DoubleVector* t)
     {
-        vx((std.DoubleVector*)t);
+        TidyDoubleVector((std.DoubleVector*)t);
     }
     internal static std.DoubleVector* MoveAssignDoubleVector(std.DoubleVector* t,std.DoubleVector* _Right)
     {
         if (t != _Right)
         {
-            vx((std.DoubleVector*)t);
+            TidyDoubleVector((std.DoubleVector*)t);
             *(int*)t = *(int*)_Right;
             *((int*)t + 1) = *((int*)_Right + 1);
             *((int*)t + 2) = *((int*)_Right + 2);
@@ -608,14 +608,14 @@ internal unsafe partial class Module1
     }
     internal static ushort PutBackChar(std.WideStringBuffer* t,ushort _Meta)
     {
-        char*  _Pnext = acu((std.WideStreamBuffer*)t);
-        if (_Pnext != null && _Pnext > acv((std.WideStreamBuffer*)t))
+        char*  _Pnext = ReadPosition((std.WideStreamBuffer*)t);
+        if (_Pnext != null && _Pnext > ReadStart((std.WideStreamBuffer*)t))
         {
             if (_Meta == 0xFFFF || _Meta == *((ushort*)_Pnext - 1) || (*((int*)t + 15) & 2) == 0)
             {
-                acr((std.WideStreamBuffer*)t,-1);
+                BumpReadPosition((std.WideStreamBuffer*)t,-1);
                 if (_Meta != 0xFFFF)
-                    *(ushort*)acu((std.WideStreamBuffer*)t) = _Meta;
+                    *(ushort*)ReadPosition((std.WideStreamBuffer*)t) = _Meta;
 
                 return _Meta == 0xFFFF ? (ushort)0 : _Meta;
             }
@@ -633,7 +633,7 @@ internal unsafe partial class Module1
             return (false);
 
         if (_Newcapacity > 0x1FFFFFFF)
-            wm();
+            ThrowDoubleVectorTooLong();
 
         double*  _Ptr = AllocateDoubles((std.DoubleAllocator*)t,_Newcapacity);
 
@@ -653,7 +653,7 @@ internal unsafe partial class Module1
             return (false);
 
         if (_Newcapacity > 178956970)
-            wq();
+            ThrowWideStringVectorTooLong();
 
         std.WideString*  _Ptr = AllocateStrings((std.WideStringAllocator*)t,_Newcapacity);
 
@@ -916,22 +916,22 @@ internal unsafe partial class Module1
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
         {
-            aec(last,(std.WideString*)_Src);
+            MoveConstructWideString(last,(std.WideString*)_Src);
             *((int*)t + 1) += 24;
         }
         else
-            zh((std.WideStringVector*)t,last,(std.WideString*)_Src);
+            ReallocateAndEmplaceWideStringMove((std.WideStringVector*)t,last,(std.WideString*)_Src);
     }
     internal static void EmplaceStringCopy(std.WideStringVector* t,std.WideString* _Src)
     {
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
         {
-            pr(last,(std.WideString*)_Src);
+            CopyConstructWideString(last,(std.WideString*)_Src);
             *((int*)t + 1) += 24;
         }
         else
-            zi((std.WideStringVector*)t,last,(std.WideString*)_Src);
+            ReallocateAndEmplaceWideStringCopy((std.WideStringVector*)t,last,(std.WideString*)_Src);
     }
     internal static std.WideString* AssignString(std.WideString* t,std.WideString* _Right)
     {
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
         if (8 <= (uint)*((int*)_Right + 5))
             _Ptr = (char*)*(int*)_Right;
 
-        return (zf((std.WideString*)t,(char*)_Ptr,(uint)*((int*)_Right + 4)));
+        return (AssignWideChars((std.WideString*)t,(char*)_Ptr,(uint)*((int*)_Right + 4)));
     }
     internal static uint CalculateDoubleGrowth(std.DoubleVector* t,uint _Newsize)
     {
@@ -1225,14 +1225,14 @@ internal unsafe partial class Module1
     internal static void SetLockObject(object value)
     {
         lockHandle = null;
-        abh(value);
+        StoreLockObject(value);
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        return abi() != null;
+        return LoadLockObject() != null;
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1252,19 +1252,19 @@ internal unsafe partial class Module1
     {
         lockRefCount = lockRefCount - 1;
         if (lockRefCount == 0)
-            abj();
+            FreeLockObject();
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static void EnterLock()
     {
-        System.Threading.Monitor.Enter(abi());
+        System.Threading.Monitor.Enter(LoadLockObject());
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static void ExitLock()
     {
-        System.Threading.Monitor.Exit(abi());
+        System.Threading.Monitor.Exit(LoadLockObject());
     }
     [System.Security.SecurityCriticalAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1390,9 +1390,9 @@ internal unsafe partial class Module1
         if (InitializeLock())
         {
             System.IntPtr _Block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            ot = (delegate*<void>*)EncodePointer(_Block.ToPointer());
-            ox = ot;
-            ou = 32;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(_Block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32;
             _Ans = 1;
         }
 
@@ -1426,7 +1426,7 @@ internal unsafe partial class Module1
         {
             if (_Rep != null)
             {
-                *(int*)_Rep = (int)pa;
+                *(int*)_Rep = (int)facetList;
                 *((int*)_Rep + 1) = (int)_This;
                 _Node = _Rep;
             }
@@ -1441,7 +1441,7 @@ internal unsafe partial class Module1
                 delete(( void* )_Rep,8);
         }
 
-        pa = _Node;
+        facetList = _Node;
     }
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static System.ModuleHandle GetThisModuleHandle()

@@ -125,7 +125,7 @@ namespace Program.Tests.UdiClientWrapper
                 Assert.NotSame(first, second);
                 Assert.Equal(2.5f, second.GetUdiVersion());
                 Assert.Throws<NullReferenceException>(() => first.GetNumber(1, new[] { 1, 1, 1, 1, 1, 1 }));
-                Module1.ry((msclr.UdiClientRoot*)slot);
+                Module1.DestroyUdiClientRoot((msclr.UdiClientRoot*)slot);
                 Assert.Throws<NullReferenceException>(() => second.GetNumber(1, new[] { 1, 1, 1, 1, 1, 1 }));
                 Assert.Equal(0, *(int*)slot);
             }
