@@ -512,7 +512,7 @@ internal unsafe partial class Module1
     internal static void DestroyStringStream(std.WideStringStream* t)
     {
         std.WideStringStream* p1 = (std.WideStringStream*)((byte*)t + 104);
-        vj((std.WideStringStream*)p1);
+        vj(p1);
         acl((std.WideIos*)p1);
     }
     internal static void DestroyLambdaVector(UdiClientWrapper.y.__l2.fa* t)
@@ -530,12 +530,12 @@ internal unsafe partial class Module1
             if (_Newcapacity > 0x1FFFFFFF)
                 ThrowHeadVectorTooLong();
 
-            ReallocateHeads((std.HeadVector*)t,_Newcapacity);
+            ReallocateHeads(t,_Newcapacity);
         }
     }
     internal static void DestroyHeadVector(std.HeadVector* t)
     {
-        TidyHeadVector((std.HeadVector*)t);
+        TidyHeadVector(t);
     }
     internal static void DestroyUdiPointer(std.UdiPointer* t)
     {
@@ -549,13 +549,13 @@ internal unsafe partial class Module1
     }
     internal static void DestroyDoubleVector(std.DoubleVector* t)
     {
-        TidyDoubleVector((std.DoubleVector*)t);
+        TidyDoubleVector(t);
     }
     internal static std.DoubleVector* MoveAssignDoubleVector(std.DoubleVector* t,std.DoubleVector* _Right)
     {
         if (t != _Right)
         {
-            TidyDoubleVector((std.DoubleVector*)t);
+            TidyDoubleVector(t);
             *(int*)t = *(int*)_Right;
             *((int*)t + 1) = *((int*)_Right + 1);
             *((int*)t + 2) = *((int*)_Right + 2);
@@ -916,22 +916,22 @@ internal unsafe partial class Module1
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
         {
-            MoveConstructWideString(last,(std.WideString*)_Src);
+            MoveConstructWideString(last,_Src);
             *((int*)t + 1) += 24;
         }
         else
-            ReallocateAndEmplaceWideStringMove((std.WideStringVector*)t,last,(std.WideString*)_Src);
+            ReallocateAndEmplaceWideStringMove(t,last,_Src);
     }
     internal static void EmplaceStringCopy(std.WideStringVector* t,std.WideString* _Src)
     {
         uint last = (uint)*((int*)t + 1);
         if (*((int*)t + 2) != (int)last)
         {
-            CopyConstructWideString(last,(std.WideString*)_Src);
+            CopyConstructWideString(last,_Src);
             *((int*)t + 1) += 24;
         }
         else
-            ReallocateAndEmplaceWideStringCopy((std.WideStringVector*)t,last,(std.WideString*)_Src);
+            ReallocateAndEmplaceWideStringCopy(t,last,_Src);
     }
     internal static std.WideString* AssignString(std.WideString* t,std.WideString* _Right)
     {
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
         if (8 <= (uint)*((int*)_Right + 5))
             _Ptr = (char*)*(int*)_Right;
 
-        return (AssignWideChars((std.WideString*)t,(char*)_Ptr,(uint)*((int*)_Right + 4)));
+        return (AssignWideChars(t,_Ptr,(uint)*((int*)_Right + 4)));
     }
     internal static uint CalculateDoubleGrowth(std.DoubleVector* t,uint _Newsize)
     {
@@ -956,7 +956,7 @@ internal unsafe partial class Module1
     }
     internal static void MoveDoubleRange(std.DoubleVector* t,double* _First,double* _Last,double* _Dest)
     {
-        UninitializedCopyDoubles((double*)_First,(double*)_Last,(double*)_Dest,(std.DoubleAllocator*)t);
+        UninitializedCopyDoubles(_First,_Last,_Dest,(std.DoubleAllocator*)t);
     }
     internal static uint CalculateStringGrowth(std.WideStringVector* t,uint _Newsize)
     {
@@ -1092,7 +1092,7 @@ internal unsafe partial class Module1
         }
 
         oh = false;
-        return ((int)0);
+        return (0);
     }
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SecurityCriticalAttribute()]
@@ -1161,19 +1161,19 @@ internal unsafe partial class Module1
                 System.Threading.Interlocked.Increment(ref ob);
                 _Incr = true;
             }
-            aar((b.LanguageSupport*)t);
+            aar(t);
         }
         catch(System.Exception ex)
         {
             if (_Incr)
-                Cleanup((b.LanguageSupport*)t,ex);
+                Cleanup(t,ex);
 
             ThrowModuleLoadException(GetErrorMessage((ErrorMessageHandle*)t),ex);
         }
         catch
         {
             if (_Incr)
-                Cleanup((b.LanguageSupport*)t,null);
+                Cleanup(t,null);
 
             ThrowModuleLoadException(GetErrorMessage((ErrorMessageHandle*)t),(System.Exception)null);
         }
@@ -1316,7 +1316,7 @@ internal unsafe partial class Module1
         delegate*<void> _ReturnValue = null;
 
         if (func == null)
-            return ((int)-1);
+            return (-1);
 
         if (TryEnterLock())
         {
@@ -1376,10 +1376,10 @@ internal unsafe partial class Module1
             }
 
             if (_ReturnValue != null)
-                return ((int)0);
+                return (0);
         }
 
-        return ((int)-1);
+        return (-1);
     }
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Security.SecurityCriticalAttribute()]
