@@ -628,24 +628,24 @@ namespace ZaldaNo.Utilities
         {
             get
             {
-                Stack<BaseElement> reveresePolishStack = new Stack<BaseElement>(m_reversePolish.Reverse());
+                Stack<BaseElement> reversePolishStack = new Stack<BaseElement>(m_reversePolish.Reverse());
                 var answerStack = new Stack<BaseElement>();
 
-                while (reveresePolishStack.Count > 0)
+                while (reversePolishStack.Count > 0)
                 {
-                    if (reveresePolishStack.Peek() is NumElement)
+                    if (reversePolishStack.Peek() is NumElement)
                     {
-                        answerStack.Push(reveresePolishStack.Pop());
+                        answerStack.Push(reversePolishStack.Pop());
                     }
                     else
                     {
                         var paramStack = new List<BaseElement>();
 
-                        for (int i = reveresePolishStack.Peek().ParamNum(); 0 < i; i--)
+                        for (int i = reversePolishStack.Peek().ParamNum(); 0 < i; i--)
                         {
                             paramStack.Add(answerStack.Pop());
                         }
-                        answerStack.Push(new NumElement(reveresePolishStack.Pop().GetValue(paramStack)));
+                        answerStack.Push(new NumElement(reversePolishStack.Pop().GetValue(paramStack)));
                     }
                 }
 
