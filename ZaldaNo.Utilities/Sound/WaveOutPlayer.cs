@@ -344,7 +344,7 @@ namespace ZaldaNo.Utilities.Sound
             }
         }
 
-        private static byte[] AdjustAudioData(WaveFile waveFile, float multiplyer)
+        private static byte[] AdjustAudioData(WaveFile waveFile, float multiplier)
         {
             var buffer = waveFile.AudioData;
             byte[] adjusted = new byte[buffer.Length];
@@ -353,7 +353,7 @@ namespace ZaldaNo.Utilities.Sound
             {
                 for (int i = 0; i < buffer.Length; i += 2)
                 {
-                    byte[] ba = BitConverter.GetBytes((Int16)(BitConverter.ToInt16(buffer, i) * multiplyer));
+                    byte[] ba = BitConverter.GetBytes((Int16)(BitConverter.ToInt16(buffer, i) * multiplier));
                     adjusted[i] = ba[0];
                     adjusted[i + 1] = ba[1];
                 }
@@ -362,7 +362,7 @@ namespace ZaldaNo.Utilities.Sound
             {
                 for (int i = 0; i < buffer.Length; i++)
                 {
-                    adjusted[i] = (byte)(((buffer[i] - 128) * multiplyer) + 128);
+                    adjusted[i] = (byte)(((buffer[i] - 128) * multiplier) + 128);
                 }
             }
             else
