@@ -137,6 +137,11 @@ namespace PSchedule
 		}
 		public bool DoSQLNonQuery(string strSqlQuery, out PredatorErrorCode ErrorNumber, out string strError)
 		{
+			return DoSQLNonQuery(strSqlQuery, new object[0], out ErrorNumber, out strError);
+		}
+		// values are the query's @p0, @p1, ... in order
+		public bool DoSQLNonQuery(string strSqlQuery, object[] values, out PredatorErrorCode ErrorNumber, out string strError)
+		{
 			ErrorNumber = PredatorErrorCode.ERROR_SUCCESS;
 			strError = "";
 		
@@ -146,6 +151,10 @@ namespace PSchedule
 				return false;
 			}
 			SqlCeCommand cmd = new SqlCeCommand(strSqlQuery, m_sqlConnection);
+			for(int i = 0; i < values.Length; i++)
+			{
+				cmd.Parameters.AddWithValue("@p" + i, values[i]);
+			}
 			cmd.Transaction = m_sqlTransaction;
 			bool b = false;
 			try

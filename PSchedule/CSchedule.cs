@@ -46,14 +46,6 @@ namespace PSchedule
 		{
 			get { return m_lId; }
 		}
-		private static string EscapeSqlString(string strValue)
-		{
-			if(strValue == null)
-			{
-				return null;
-			}
-			return strValue.Replace("'", "''");
-		}
 		public bool Create(string strScheduleName, out PredatorErrorCode ErrorNumber, out string strError)
 		{
 			if(m_Logon == null)
@@ -65,8 +57,8 @@ namespace PSchedule
 			ErrorNumber = PredatorErrorCode.ERROR_SUCCESS;
 			strError = "";
 			m_Guid = Guid.NewGuid();
-			string strQuery = "INSERT INTO T_SFC_SCHEDULE (SCHEDULE_PXPNODE_GUID, SCHEDULE_NAME) VALUES ('" + m_Guid.ToString() + "','" + EscapeSqlString(strScheduleName) + "')";
-			bool b = m_Logon.DoSQLNonQuery(strQuery, out ErrorNumber, out strError);
+			string strQuery = "INSERT INTO T_SFC_SCHEDULE (SCHEDULE_PXPNODE_GUID, SCHEDULE_NAME) VALUES (@p0, @p1)";
+			bool b = m_Logon.DoSQLNonQuery(strQuery, new object[] { m_Guid.ToString(), strScheduleName }, out ErrorNumber, out strError);
 			if(b == false)
 			{
 				return b;
@@ -80,20 +72,20 @@ namespace PSchedule
 		}
 		public bool AttachStrGuid(string strGuid, out PredatorErrorCode ErrorNumber, out string strError)
 		{
-			string strWhereClause = " WHERE SCHEDULE_PXPNODE_GUID = '" + EscapeSqlString(strGuid) + "'";
-			return AttachWithWhereClause(strWhereClause, out ErrorNumber, out strError);
+			string strWhereClause = " WHERE SCHEDULE_PXPNODE_GUID = @value";
+			return AttachWithWhereClause(strWhereClause, strGuid, out ErrorNumber, out strError);
 		}
 		public bool AttachName(string strName, out PredatorErrorCode ErrorNumber, out string strError)
 		{
-			string strWhereClause = " WHERE SCHEDULE_NAME = '" + EscapeSqlString(strName) + "'";
-			return AttachWithWhereClause(strWhereClause, out ErrorNumber, out strError);	
+			string strWhereClause = " WHERE SCHEDULE_NAME = @value";
+			return AttachWithWhereClause(strWhereClause, strName, out ErrorNumber, out strError);	
 		}
 		public bool AttachId(long lId, out PredatorErrorCode ErrorNumber, out string strError)
 		{
-			string strWhereClause = " WHERE SCHEDULE_ID = " + lId.ToString();
-			return AttachWithWhereClause(strWhereClause, out ErrorNumber, out strError);	
+			string strWhereClause = " WHERE SCHEDULE_ID = @value";
+			return AttachWithWhereClause(strWhereClause, lId, out ErrorNumber, out strError);	
 		}
-		private bool AttachWithWhereClause(string strWhereClause, out PredatorErrorCode ErrorNumber, out string strError)
+		private bool AttachWithWhereClause(string strWhereClause, object value, out PredatorErrorCode ErrorNumber, out string strError)
 		{
 			ErrorNumber = PredatorErrorCode.ERROR_SUCCESS;
 			strError = "";
@@ -106,6 +98,7 @@ namespace PSchedule
 			}
 			string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE " + strWhereClause;
 			System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+			cmd.Parameters.AddWithValue("@value", value);
 			cmd.Transaction = m_Logon.Transaction;
 			bool b=false;
 			try
@@ -158,8 +151,9 @@ namespace PSchedule
 				strError = "";
 				return false;
 			}
-			string strSQLQuery = "DELETE FROM T_SFC_SCHEDULE WHERE SCHEDULE_ID = " + m_lId.ToString();
+			string strSQLQuery = "DELETE FROM T_SFC_SCHEDULE WHERE SCHEDULE_ID = @id";
 			System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+			cmd.Parameters.AddWithValue("@id", m_lId);
 			cmd.Transaction = m_Logon.Transaction;
 			bool b = false;
 			try
@@ -209,8 +203,9 @@ namespace PSchedule
 				{
 					return 0;
 				}
-				string strSQLQuery = "SELECT COUNT(SCHEDULE_ID) FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = " + m_lId.ToString();
+				string strSQLQuery = "SELECT COUNT(SCHEDULE_ID) FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = @id";
 				System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+				cmd.Parameters.AddWithValue("@id", m_lId);
 				cmd.Transaction = m_Logon.Transaction;
 				long lCount = 0;
 				try
@@ -252,8 +247,10 @@ namespace PSchedule
 				string strError;
 
 				CScheduleFile sf = null;
-				string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = " + m_lId.ToString() + " AND ORDINAL = " + lIndex.ToString();
+				string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = @id AND ORDINAL = @ordinal";
 				System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+				cmd.Parameters.AddWithValue("@id", m_lId);
+				cmd.Parameters.AddWithValue("@ordinal", lIndex);
 				cmd.Transaction = m_Logon.Transaction;
 				try
 				{
@@ -306,8 +303,10 @@ namespace PSchedule
 					MessageBox.Show("logon bad!");
 					return;
 				}
-				string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = " + m_lId.ToString() + " AND ORDINAL = " + lIndex.ToString();
+				string strSQLQuery = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_ID = @id AND ORDINAL = @ordinal";
 				System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand(strSQLQuery, m_Logon.Connection);
+				cmd.Parameters.AddWithValue("@id", m_lId);
+				cmd.Parameters.AddWithValue("@ordinal", lIndex);
 				cmd.Transaction = m_Logon.Transaction;
 				try
 				{

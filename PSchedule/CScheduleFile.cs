@@ -128,10 +128,11 @@ namespace PSchedule
                 return (false);
             }
 
-            String query = "DELETE FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_FILE_ID = "+m_lId.ToString();
+            String query = "DELETE FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_FILE_ID = @id";
             bool lRetVal = false;
 
             SqlCeCommand command = new SqlCeCommand(query, m_Connection);
+            command.Parameters.AddWithValue("@id", m_lId);
             try
             {
                 command.Connection.Open();
@@ -153,7 +154,9 @@ namespace PSchedule
             // adjust Ordinal entry for any scheduled file with a bigger ordinal value.
             if (lRetVal)
             {
-                command = new SqlCeCommand("UPDATE T_SFC_SCHEDULE_FILE SET ORDINAL = ORDINAL-1 WHERE SCHEDULE_ID = "+m_lScheduleId.ToString()+" AND ORDINAL > "+m_ulOrdinal.ToString(), m_Connection);
+                command = new SqlCeCommand("UPDATE T_SFC_SCHEDULE_FILE SET ORDINAL = ORDINAL-1 WHERE SCHEDULE_ID = @scheduleId AND ORDINAL > @ordinal", m_Connection);
+                command.Parameters.AddWithValue("@scheduleId", m_lScheduleId);
+                command.Parameters.AddWithValue("@ordinal", (long)m_ulOrdinal);
                 try
                 {
                     command.Connection.Open();
@@ -359,10 +362,11 @@ namespace PSchedule
             }
 
             // select our order record from the table
-            String query = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_FILE_ID = " + m_lId.ToString();
+            String query = "SELECT * FROM T_SFC_SCHEDULE_FILE WHERE SCHEDULE_FILE_ID = @id";
 
             // select our order record from the table
             SqlCeCommand command = new SqlCeCommand(query, m_Connection);
+            command.Parameters.AddWithValue("@id", m_lId);
             try
             {
                 

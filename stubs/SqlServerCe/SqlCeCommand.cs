@@ -37,6 +37,9 @@ namespace System.Data.SqlServerCe
 
         public string CommandText { get; set; }
 
+        /// <summary>The command's named values (@name), bound by name on SQLite.</summary>
+        public SqlCeParameterCollection Parameters { get; } = new SqlCeParameterCollection();
+
         // SQL CE の IDENTITY 列を SQLite の自動採番キーに、uniqueidentifier 列を GUID として比べる列にする
         private static string ToSqlite(string sql)
         {
@@ -53,6 +56,10 @@ namespace System.Data.SqlServerCe
             var command = Connection.Inner.CreateCommand();
             command.CommandText = sql;
             command.Transaction = Connection.PendingTransaction;
+            foreach (var parameter in Parameters)
+            {
+                command.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
+            }
             return command;
         }
 
@@ -86,6 +93,11 @@ namespace System.Data.SqlServerCe
         public void Dispose()
         {
         }
+    }
+
+    public class SqlCeParameterCollection : Dictionary<string, object>
+    {
+        public void AddWithValue(string parameterName, object value) => Add(parameterName, value);
     }
 
     /// <summary>Compares uniqueidentifier values as GUIDs, case ignored, as SQL Server Compact does.</summary>
